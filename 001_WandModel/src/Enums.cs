@@ -96,7 +96,9 @@ namespace WandModel
     {
         CLIENTE_O_ASS = 1,
         CONTROPARTE = 2,
-        CLIENTE_E_CONTROPARTE = 3
+        CLIENTE_E_CONTROPARTE = 3,
+        Assicurato = 1,
+        Privato = 2
     }
 
     public enum CategoriaTypes

@@ -181,6 +181,26 @@ namespace WandModel
                 }
             }
         }
+
+        private Operaio _Operai;
+        /// <summary>
+        /// The worker of the record, through OpeKey (Operaio.Key).
+        /// </summary>
+        public virtual Operaio Operai
+        {
+            get
+            {
+                return _Operai;
+            }
+            set
+            {
+                if (value != _Operai)
+                {
+                    _Operai = value;
+                    NotifyPropertyChanged();
+                }
+            }
+        }
         #endregion Proprietà pubbliche
 
         #region Standard change notification

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+
+namespace WandModel
+{
+    /// <summary>
+    /// Line of a document template.
+    /// </summary>
+    public class VoceTemplateDocumento : INotifyPropertyChanged
+    {
+        private int _Id;
+        public int Id
+        {
+            get { return _Id; }
+            set
+            {
+                if (value != _Id)
+                {
+                    _Id = value;
+                    NotifyPropertyChanged();
+                }
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void NotifyPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] String propertyName = "")
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
