@@ -55,9 +55,7 @@ namespace WandModel
         {
             try
             {
-                Double dRet;
-                Double.TryParse((new TimeSpan(Ore, Minuti,0)).ToString(), out dRet);
-                return dRet;
+                return (new TimeSpan(Ore, Minuti, Secondi)).TotalHours;
             }
             catch (Exception)
             {

@@ -33,9 +33,9 @@ namespace WandModel
 
         /// <summary>
         /// Maps every item, whatever its salda value, to a new item whose importo is saldato.
-        /// tpag_id comes from tipoPagamento, which must not be null. id, totaleAbbuono and the
-        /// navigation properties are left unset. flagCreaSalda is copied from the source, not
-        /// forced to "S".
+        /// tpag_id and the tipoPagamento navigation come from tipoPagamento, which must not be
+        /// null. id, totaleAbbuono and the other navigation properties are left unset.
+        /// flagCreaSalda is copied from the source, not forced to "S".
         /// </summary>
         static public List<Partita> creaPartiteSaldo(IEnumerable<PartitaChiusura> partite, TipoPagamento tipoPagamento)
         {
@@ -55,7 +55,8 @@ namespace WandModel
                 serieDocumento = x.serieDocumento,
                 dataDocumento = x.dataDocumento,
                 totaleDocumento = x.totaleDocumento,
-                tpag_id = tipoPagamento.id
+                tpag_id = tipoPagamento.id,
+                tipoPagamento = tipoPagamento
             }).ToList();
         }
 

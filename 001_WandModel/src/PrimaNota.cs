@@ -1211,8 +1211,10 @@ namespace WandModel
                 // A payment set on the row takes precedence over the header's pagamento.
                 Pagamento pag = (dett.pagamento == null) ? this.pagamento : dett.pagamento;
                 var list = Partita.creaPartite(dett.conto, pn_tipdoc_id.Value, documentoNumero, documentoSerie, documentoData.Value, importoBase, imposta, documentoTotale.Value, pag, segno);
-                // The items are attached to the row's own partite collection.
+                // The items are attached to the row's own partite collection and returned for the
+                // header's partite.
                 dett.partite.addRange(list);
+                retList.AddRange(list);
 
             }
             return retList;
@@ -1782,6 +1784,7 @@ namespace WandModel
             PrimaNotaDettaglio d = new PrimaNotaDettaglio();
             d.pnd_cau_cod = causaleIncasso.CauCod;
             d.pnd_cnt_id = contoCassaBanca.Id;
+            d.conto = contoCassaBanca;
             d.pnd_tipcnt_id = contoCassaBanca.IdTipoConto;
             d.dare = importo;
             d.avere = 0;
@@ -1980,6 +1983,7 @@ namespace WandModel
             PrimaNotaDettaglio d = new PrimaNotaDettaglio();
             d.pnd_cau_cod = causalePagamento.CauCod;
             d.pnd_cnt_id = contoCassaBanca.Id;
+            d.conto = contoCassaBanca;
             d.pnd_tipcnt_id = contoCassaBanca.IdTipoConto;
             d.dare = 0;
             d.avere = importo;

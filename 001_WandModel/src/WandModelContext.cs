@@ -28,5 +28,10 @@ namespace WandModel
         public DbSet<RigaAutomatismo> RigheAutomatismi { get; set; }
 
         #endregion
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            WandEfEntities.MapModel(modelBuilder);
+        }
     }
 }
