@@ -143,10 +143,6 @@ CREATE TABLE "PrimaNotas" (
   "note" nvarchar,
   "pn_row_ver" blob,
   "pn_pag_cod" int,
-  "importoClienteFornitoreRegistrazionePagamento" decimal(18,2) NOT NULL,
-  "importoClienteFornitoreRegistrazioneIncasso" decimal(18,2) NOT NULL,
-  "importoCassaBancaRegistrazionePagamento" decimal(18,2) NOT NULL,
-  "importoCassaBancaRegistrazioneIncasso" decimal(18,2) NOT NULL,
   FOREIGN KEY ("pn_cau_cod") REFERENCES "Causales" ("CauCod") ON DELETE CASCADE,
   FOREIGN KEY ("pn_cnt_id_cliente_fornitore") REFERENCES "Contoes" ("Id"),
   FOREIGN KEY ("pn_pag_cod") REFERENCES "Pagamentoes" ("PagCod"),
@@ -941,7 +937,8 @@ CREATE TABLE "Mastroes" (
   FOREIGN KEY ("TipoMastroId") REFERENCES "TipoMastroes" ("Id")
 );
 CREATE TABLE "SezioneBilancios" (
-  "Id" INTEGER PRIMARY KEY
+  "Id" int NOT NULL,
+  PRIMARY KEY ("Id")
 );
 CREATE TABLE "TipoMastroes" (
   "Id" INTEGER PRIMARY KEY,
@@ -949,13 +946,15 @@ CREATE TABLE "TipoMastroes" (
   "RowVer" blob
 );
 CREATE TABLE "TipoContoes" (
-  "Id" INTEGER PRIMARY KEY,
+  "Id" int NOT NULL,
   "Descrizione" nvarchar,
-  "RowVer" blob
+  "RowVer" blob,
+  PRIMARY KEY ("Id")
 );
 CREATE TABLE "TipoDocumentoes" (
-  "tipdoc_id" INTEGER PRIMARY KEY,
-  "tipdoc_descrizione" nvarchar
+  "tipdoc_id" int NOT NULL,
+  "tipdoc_descrizione" nvarchar,
+  PRIMARY KEY ("tipdoc_id")
 );
 CREATE TABLE "CausaleDocumentoes" (
   "Id" INTEGER PRIMARY KEY,

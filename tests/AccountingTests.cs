@@ -410,3 +410,87 @@ namespace WandModel.Tests
         }
     }
 }
+
+namespace WandModel.Tests
+{
+    [Collection("Database")]
+    public class AccountingDatabaseTests
+    {
+        static PrimaNota SaveInvoice(WandEfEntities ctx)
+        {
+            ctx.Database.ExecuteSqlCommand(
+                "INSERT INTO TipoContoes (Id) VALUES (1), (2), (4), (5); INSERT INTO TipoDocumentoes (tipdoc_id) VALUES (3); INSERT INTO SezioneBilancios (Id) VALUES (5);" +
+                "INSERT INTO Mastroes (Id, SezioneBilancioId) VALUES (1, 5); INSERT INTO TipoPagamentoes (id, catpag_id) VALUES (2, 1); INSERT INTO Pagamentoes (PagCod) VALUES (1);" +
+                "INSERT INTO RataPagamentoes (numero, percentuale, giorni, tpag_id, Pagamento_PagCod) VALUES (1, 50, 30, 2, 1), (2, 50, 60, 2, 1);" +
+                "INSERT INTO Contoes (Id, IdTipoConto, IdMastro, cnt_partite_gestite, cnt_risultato_esercizio) VALUES (100, 2, NULL, 1, 0), (40, 4, NULL, 0, 0), (60, 1, 1, 0, 0), (5, 5, NULL, 0, 0);" +
+                "INSERT INTO AliquotaIvas (IvaCod, Ordinaria, reverseCharge, nonComputaLiquidazione) VALUES (1, 1, 0, 0);" +
+                "INSERT INTO Causales (CauCod, TipoDocumento, tipoRiferimento, gestionePartite, cau_cnt_id_iva) VALUES (7, 3, 67, 'C', 40), (10, NULL, 67, 'S', NULL);");
+            var pn = new PrimaNota
+            {
+                registrazioneData = AccountingData.RegistrationDate,
+                pn_cau_cod = 7,
+                causale = ctx.Causali.Include("contoIva").Single(c => c.CauCod == 7),
+                contoClienteFornitore = ctx.Conti.Include("Tipo").Single(c => c.Id == 100),
+                pn_cnt_id_cliente_fornitore = 100,
+                documentoNumero = "42",
+                documentoSerie = "A",
+                documentoData = AccountingData.DocumentDate,
+                documentoTotale = 122m,
+                pagamento = ctx.Set<Pagamento>().Include("rate.tipoPagamento").Single()
+            };
+            pn.dettagliIva.Add(new PrimaNotaIva { imponibile = 100m, importoIva = 22m, iva = ctx.AliquoteIva.Single() });
+            pn.dettagli.Add(new PrimaNotaDettaglio { conto = ctx.Conti.Include("Tipo").Include("Mastro").Single(c => c.Id == 60), dare = 0m, avere = 100m });
+            pn.prepareDettagliCostiRicaviRegistrazioneFattura();
+            pn.createInvoiceRecord();
+            ctx.PrimaNotas.Add(pn);
+            ctx.SaveChanges();
+            return pn;
+        }
+
+        [Fact]
+        public void SavedEntry_IsFoundByItsDocumentAndBySettlementsOfIt()
+        {
+            using (var ctx = TestDatabase.Create())
+            {
+                var fattura = SaveInvoice(ctx);
+                Assert.Equal((1, 0), (fattura.CountRecordsWithSameDocumentData(ctx), fattura.ExistPartiteSaldo(ctx)));
+
+                var aperta = fattura.partite[0];
+                var chiusura = new PartitaChiusura { numero = aperta.numero, dataScadenza = aperta.dataScadenza, pt_cnt_id = 100, pt_tipo_conto = "C", segno = "A", flagCreaSalda = "S", saldato = 61m,
+                    tipoDocumentoFiscale = 3, numeroDocumento = "42", serieDocumento = "A", dataDocumento = AccountingData.DocumentDate, totaleDocumento = 122m };
+                var incasso = PrimaNota.CreateRegistrazioneIncasso(AccountingData.RegistrationDate, ctx.Causali.Find(10), 100, 2, 3, "99", "A", AccountingData.RegistrationDate,
+                    ctx.Conti.Find(5), 61m, 61m, null, null, new[] { chiusura }, ctx.Set<TipoPagamento>().Find(2));
+                ctx.PrimaNotas.Add(incasso);
+                ctx.SaveChanges();
+            }
+            using (var ctx = new WandEfEntities())
+            {
+                var fattura = ctx.PrimaNotas.Single(p => p.pn_cau_cod == 7);
+                Assert.Equal((1, 1), (fattura.CountRecordsWithSameDocumentData(ctx), fattura.ExistPartiteSaldo(ctx)));
+                Assert.Equal((3, 1, 2), (fattura.dettagli.Count, fattura.dettagliIva.Count, fattura.partite.Count));
+                fattura.documentoSerie = null;
+                Assert.Equal(0, fattura.CountRecordsWithSameDocumentData(ctx));
+            }
+        }
+
+        [Fact]
+        public void DeleteChildren_LeavesNoChildRowsOfTheEntry()
+        {
+            int id;
+            using (var ctx = TestDatabase.Create())
+            {
+                id = SaveInvoice(ctx).id;
+            }
+            using (var ctx = new WandEfEntities())
+            {
+                var pn = ctx.PrimaNotas.Include("dettagli.partite").Include("dettagliIva").Include("partite").Single(p => p.id == id);
+                pn.deleteChildren(ctx);
+                ctx.SaveChanges();
+            }
+            using (var ctx = new WandEfEntities())
+            {
+                Assert.Equal((0, 0, 0, 1), (ctx.PrimaNotaDettagli.Count(), ctx.PrimaNotaIva.Count(), ctx.Partite.Count(), ctx.PrimaNotas.Count()));
+            }
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using WandModel;
 using Xunit;
 
@@ -19,6 +20,31 @@ namespace WandModel.Tests
         {
             var ex = Assert.ThrowsAny<Exception>(() => Utils.TipiContoEnumToTipiContoStringEnum(TipiContoEnum.Nessuno));
             Assert.Equal("Tipo conto non previsto o sconosciuto.", ex.Message);
+        }
+    }
+
+    public class AccountingConversionTests
+    {
+        [Fact]
+        public void AccountingCodes_TranslateBetweenEnumsCharsAndIds()
+        {
+            Assert.Equal(("D", "S", "V"), (SegnoPartitaEnum.Dare.charEnumToString(), PartiteFlagEnum.Salda.charEnumToString(), Utils.TipoRegistroIvaEnumToString(TipiRegistriIvaEnum.Vendite)));
+            Assert.Equal((TipiRegistriIvaEnum.Vendite, TipiRegistriIvaEnum.NoIva), (TipoRegistroIva.TipoRegistro("V"), new TipoRegistroIva { tipoRegistro = "N" }.TipoRegistro()));
+            Assert.Equal(IntestatariEnum.Clienti, Utils.TipoRegistroToIntestatarioEnum(TipiRegistriIvaEnum.NoIva));
+            Assert.Equal((TipiContoEnum.Fornitori, TipiContoEnum.Nessuno), (Utils.TipiRiferimentiEnumCausaleToTipiContoEnum(Causale.TipiRiferimentiEnum.Fornitori), Utils.TipiRiferimentiEnumCausaleToTipiContoEnum(Causale.TipiRiferimentiEnum.Nessuno2)));
+            Assert.Equal((TipiContoEnum.Clienti, TipiContoEnum.Nessuno), (Utils.TipoRegistroIvaEnumToTipiContoEnum(TipiRegistriIvaEnum.Corrispettivi), Utils.TipoRegistroIvaEnumToTipiContoEnum(TipiRegistriIvaEnum.NoIva)));
+            Assert.Equal(TipiContoEnum.Fornitori, Utils.IntestatarioEnumToTipoContoEnum(IntestatariEnum.Fornitori));
+            Assert.Equal((TypeCountTableEnum.Clienti, TypeCountTableEnum.Conto), (Utils.IntestatariEnumToTypeCountTableEnum(IntestatariEnum.Clienti), Utils.TypeCountTableEnumToTypeCountTableEnum(TipiContoEnum.Iva)));
+            Assert.Equal((TipiContoEnum.Fornitori, TipiContoEnum.Nessuno), (Utils.TypeCountTableEnumToTipiContoEnum(TypeCountTableEnum.Fornitori), Utils.TypeCountTableEnumToTipiContoEnum(TypeCountTableEnum.Conto)));
+            Assert.Equal(TipiContoStringEnum.Banche, Utils.TipiContoEnumToTipiContoStringEnum(TipiContoEnum.Banche));
+            Assert.Equal("GCFIB", string.Concat(new[] { 1, 2, 3, 4, 5 }.Select(id => new TipoConto { Id = id }.TipoContoString())));
+        }
+
+        [Fact]
+        public void AccountingCodes_RejectUnknownValues()
+        {
+            Assert.Equal("TipoRegistroIva.TipoRegistro: valore non previsto", Assert.ThrowsAny<Exception>(() => TipoRegistroIva.TipoRegistro("X")).Message);
+            Assert.Equal("Tipo conto non riconosciuto", Assert.ThrowsAny<Exception>(() => new TipoConto { Id = 9 }.TipoContoString()).Message);
         }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Entity;
 using System.Linq;
 using WandModel;
 using Xunit;
@@ -150,6 +151,44 @@ namespace WandModel.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => sp.SetCodiceContoClienteById());
 
             Assert.Throws<NullReferenceException>(() => new SuperPratica().CreatePreventivo());
+        }
+    }
+
+    [Collection("Database")]
+    public class PracticeSaveTests
+    {
+        [Fact]
+        public void AddNewEntitiesAndSave_WriteThePracticeReadBackByAFreshContext()
+        {
+            SuperPratica sp, sp2;
+            using (var ctx = TestDatabase.Create())
+            {
+                // The customers' accounts are of type 2 (clients), a row of the account types table.
+                ctx.Database.ExecuteSqlCommand("INSERT INTO TipoContoes (Id, Descrizione) VALUES (2, 'Clienti')");
+                sp = PracticeBuildTests.NewPractice(ctx);
+                sp.AddNewEntities(ctx);
+                Assert.Equal(18, ctx.ChangeTracker.Entries().Count(e => e.State == EntityState.Added));
+                Assert.Equal(18, sp.Save());
+
+                sp2 = PracticeBuildTests.NewPractice(ctx);
+                sp2.AddNewEntities(ctx);
+                Assert.Equal(18, sp2.Save());
+            }
+            using (var ctx = new WandEfEntities())
+            {
+                Pratica p = ctx.Pratiche.Include("Veicolo.Cliente.conti").Include("Documenti.voci").Include("sinistro.veicoli_x_sinistro").Include("sinistro.cais")
+                    .Single(x => x.PraCod == sp.PraticaCli.PraCod);
+                Assert.Equal(sp.PraticaCli.Veicolo.VeiCod, p.Veicolo.VeiCod);
+                Assert.Equal(sp.PraticaCli.Veicolo.Cliente.CliCod, p.Veicolo.Cliente.CliCod);
+                Assert.Equal(sp.PraticaCli.Veicolo.Cliente.conti.Codice, p.Veicolo.Cliente.conti.Codice);
+                Assert.Equal(2, p.Documenti.Count);
+                Assert.All(p.Documenti, d => Assert.Single(d.voci));
+                Assert.Equal(2, p.sinistro.veicoli_x_sinistro.Count);
+                Assert.Single(p.sinistro.cais);
+                Assert.Equal(4, ctx.Pratiche.Count());
+                Assert.Equal(2, ctx.RelazioniPratiche.Count(r => r.pra_cod == sp2.PraticaCli.PraCod || r.pra_cod_vs == sp2.PraticaCli.PraCod));
+                Assert.Equal(4, ctx.Voci.Select(v => v.voc_cod).Distinct().Count());
+            }
         }
     }
 }

@@ -310,6 +310,7 @@ namespace WandModel
                     {
                         //Aggiungo la giornata lavorativa con le ore mancanti rispetto a quelle previste dal profilo orario
                         OraPresenza NuovoGiornoLav = new OraPresenza();
+                        NuovoGiornoLav.Prog = NuovoGiornoLav.GetNextProg(zenbeRenEntitiesGestionePersonale);
                         NuovoGiornoLav.CausaliOrePresenza = CauOrePres;
                         NuovoGiornoLav.Data = TotaleOre.Data;
                         NuovoGiornoLav.OpeKey = TotaleOre.OpeKey;
@@ -500,13 +501,13 @@ namespace WandModel
                             // total.
                             LTotaliOre = zenbeRenEntitiesGestionePersonale.TotaliOreGiornaliere.Local.Concat(LTotaliOrePres).Where(d => d.Data == OrePres.Data && d.OpeKey == OrePres.OpeKey).ToList();
 
-                            // A group ends when the date changes or the worker Cod changes. On the
+                            // A group ends when the date changes or the worker Key changes. On the
                             // very first record it also ends when a total already exists for that
                             // day. If the first record has no stored total, CambioGiorno stays
                             // false and a fresh total is created further down.
                             CambioGiorno = (DataOld == null && LTotaliOre != null && LTotaliOre.Count > 0)
                                 || (DataOld != null && DataOld != OrePres.Data)
-                                || (OpeKeyOld != -1 && Ope.Cod != OpeKeyOld);
+                                || (OpeKeyOld != -1 && Ope.Key != OpeKeyOld);
 
                             if (CambioGiorno)
                             {
@@ -909,7 +910,7 @@ namespace WandModel
                             }
 
                             DataOld = OrePres.Data;
-                            OpeKeyOld = Ope.Cod;
+                            OpeKeyOld = Ope.Key;
 
                             // These hold the stamped times, not the adjusted ones.
                             if (OrePres.OraEntrata != null && OrePres.MinutiEntrata != null)

@@ -97,7 +97,10 @@ namespace WandModel
             modelBuilder.Entity<Conto>().HasOptional(x => x.Mastro).WithMany(x => x.Conti).HasForeignKey(x => x.IdMastro);
             modelBuilder.Entity<Mastro>().HasOptional(x => x.SezioneBilancio).WithMany().HasForeignKey(x => x.SezioneBilancioId);
             modelBuilder.Entity<Pagamento>().HasKey(x => x.PagCod);
-            modelBuilder.Entity<TipoDocumento>().HasKey(x => x.tipdoc_id);
+            // Account types, document types and balance sections are fixed codes of the enums.
+            modelBuilder.Entity<TipoConto>().Property(x => x.Id).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+            modelBuilder.Entity<TipoDocumento>().HasKey(x => x.tipdoc_id).Property(x => x.tipdoc_id).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+            modelBuilder.Entity<SezioneBilancio>().Property(x => x.Id).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
             modelBuilder.Entity<PrimaNota>().HasRequired(x => x.causale).WithMany().HasForeignKey(x => x.pn_cau_cod);
             modelBuilder.Entity<PrimaNota>().HasOptional(x => x.contoClienteFornitore).WithMany(x => x.prima_nota_master).HasForeignKey(x => x.pn_cnt_id_cliente_fornitore);
             modelBuilder.Entity<PrimaNota>().HasOptional(x => x.pagamento).WithMany(x => x.prima_nota_master).HasForeignKey(x => x.pn_pag_cod);
@@ -108,6 +111,7 @@ namespace WandModel
             modelBuilder.Entity<PrimaNota>().HasOptional(x => x.tipoContoClienteFornitore).WithMany(x => x.prima_nota_master).HasForeignKey(x => x.pn_tipcnt_id);
             modelBuilder.Entity<PrimaNota>().HasOptional(x => x.tipoDocumento).WithMany(x => x.prima_nota_master).HasForeignKey(x => x.pn_tipdoc_id);
             modelBuilder.Entity<PrimaNota>().Ignore(x => x.dettagliCostiRicaviRegistrazioneFattura);
+            modelBuilder.Entity<PrimaNota>().Ignore(x => x.importoClienteFornitoreRegistrazionePagamento).Ignore(x => x.importoClienteFornitoreRegistrazioneIncasso).Ignore(x => x.importoCassaBancaRegistrazionePagamento).Ignore(x => x.importoCassaBancaRegistrazioneIncasso);
             modelBuilder.Entity<PrimaNotaDettaglio>().HasOptional(x => x.pagamento).WithMany(x => x.prima_nota_dettagli);
             modelBuilder.Entity<TipoConto>().HasMany(x => x.prima_nota_dettagli).WithOptional().HasForeignKey(x => x.pnd_tipcnt_id);
             modelBuilder.Entity<PrimaNotaIva>().HasRequired(x => x.iva).WithMany(x => x.prima_nota_iva).HasForeignKey(x => x.pni_iva_cod);
