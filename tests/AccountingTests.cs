@@ -468,8 +468,8 @@ namespace WandModel.Tests
                 var fattura = ctx.PrimaNotas.Single(p => p.pn_cau_cod == 7);
                 Assert.Equal((1, 1), (fattura.CountRecordsWithSameDocumentData(ctx), fattura.ExistPartiteSaldo(ctx)));
                 Assert.Equal((3, 1, 2), (fattura.dettagli.Count, fattura.dettagliIva.Count, fattura.partite.Count));
-                fattura.documentoSerie = null;
-                Assert.Equal(0, fattura.CountRecordsWithSameDocumentData(ctx));
+                var stessa = new PrimaNota { pn_cnt_id_cliente_fornitore = 100, tipoDocumento = fattura.tipoDocumento, documentoNumero = "42", documentoData = AccountingData.DocumentDate, documentoSerie = "A" };
+                Assert.Equal((0, 1), (PrimaNota.CompareDocumentIdData(fattura, stessa), PrimaNota.CompareDocumentIdData(new PrimaNota { documentoSerie = null }, new PrimaNota { documentoSerie = "" })));
             }
         }
 

@@ -1,4 +1,3 @@
-// Regenerate 001_WandModel/schema.sql after a mapping change with: /tmp/edmx/regen.sh (lead's throwaway EDMX dumper + ../shared/tools/ssdl2sqlite.py).
 using System;
 using System.Configuration;
 using System.Data.SQLite;

@@ -174,14 +174,12 @@ namespace WandModel
 
         /// <summary>
         /// Inizializza a valori preimpostati la pratica: a new 36-character GUID PraCod on every
-        /// call, empty claim and vehicle codes, and the side of the practice (bCliente true for the
-        /// client's practice, false for the counterpart's).
+        /// call and the side of the practice (bCliente true for the client's practice, false for
+        /// the counterpart's). SinCod and VeiCod stay unset until a claim and a vehicle are linked.
         /// </summary>
         public void Init(bool bCliente = true)
         {
             this.PraCod = Guid.NewGuid().ToString();
-            this.SinCod = string.Empty;
-            this.VeiCod = string.Empty;
             this.AssicuratoControparte = Convert.ToByte(bCliente ? KindOfPersona.Assicurato : KindOfPersona.Privato);
         }
 
