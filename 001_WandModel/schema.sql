@@ -825,8 +825,7 @@ CREATE TABLE "Pagamentoes" (
   "RowVer" blob,
   "tpag_id" int,
   "pag_predefinito" bit,
-  "TipoPagamento_id" int,
-  FOREIGN KEY ("TipoPagamento_id") REFERENCES "TipoPagamentoes" ("id")
+  FOREIGN KEY ("tpag_id") REFERENCES "TipoPagamentoes" ("id")
 );
 CREATE TABLE "Fornitores" (
   "Id" INTEGER PRIMARY KEY,
@@ -931,8 +930,7 @@ CREATE TABLE "Mastroes" (
   "IdParent" int,
   "TipoMastroId" int,
   "SezioneBilancioId" int,
-  "Parent_Id" int,
-  FOREIGN KEY ("Parent_Id") REFERENCES "Mastroes" ("Id"),
+  FOREIGN KEY ("IdParent") REFERENCES "Mastroes" ("Id"),
   FOREIGN KEY ("SezioneBilancioId") REFERENCES "SezioneBilancios" ("Id"),
   FOREIGN KEY ("TipoMastroId") REFERENCES "TipoMastroes" ("Id")
 );
@@ -1195,14 +1193,14 @@ CREATE INDEX "Immagines_IX_clienti_CliCod" ON "Immagines" ("clienti_CliCod");
 CREATE INDEX "Immagines_IX_pra_cod" ON "Immagines" ("pra_cod");
 CREATE INDEX "Immagines_IX_prs_cod" ON "Immagines" ("prs_cod");
 CREATE INDEX "Immagines_IX_veicoli_VeiCod" ON "Immagines" ("veicoli_VeiCod");
-CREATE INDEX "Mastroes_IX_Parent_Id" ON "Mastroes" ("Parent_Id");
+CREATE INDEX "Mastroes_IX_IdParent" ON "Mastroes" ("IdParent");
 CREATE INDEX "Mastroes_IX_SezioneBilancioId" ON "Mastroes" ("SezioneBilancioId");
 CREATE INDEX "Mastroes_IX_TipoMastroId" ON "Mastroes" ("TipoMastroId");
 CREATE INDEX "Operaios_IX_ProfOrarioCod" ON "Operaios" ("ProfOrarioCod");
 CREATE INDEX "OraPresenzas_IX_CauOrePreCod" ON "OraPresenzas" ("CauOrePreCod");
 CREATE INDEX "OraPresenzas_IX_OpeKey" ON "OraPresenzas" ("OpeKey");
 CREATE INDEX "OrarioGiornalieroes_IX_ProfOrarioCod" ON "OrarioGiornalieroes" ("ProfOrarioCod");
-CREATE INDEX "Pagamentoes_IX_TipoPagamento_id" ON "Pagamentoes" ("TipoPagamento_id");
+CREATE INDEX "Pagamentoes_IX_tpag_id" ON "Pagamentoes" ("tpag_id");
 CREATE INDEX "Partitas_IX_bancaAppoggio_cod" ON "Partitas" ("bancaAppoggio_cod");
 CREATE INDEX "Partitas_IX_bancaCarrozzeria_id" ON "Partitas" ("bancaCarrozzeria_id");
 CREATE INDEX "Partitas_IX_doc_cod" ON "Partitas" ("doc_cod");

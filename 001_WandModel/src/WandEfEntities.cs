@@ -96,7 +96,9 @@ namespace WandModel
             modelBuilder.Entity<Conto>().HasOptional(x => x.Tipo).WithMany(x => x.Conti).HasForeignKey(x => x.IdTipoConto);
             modelBuilder.Entity<Conto>().HasOptional(x => x.Mastro).WithMany(x => x.Conti).HasForeignKey(x => x.IdMastro);
             modelBuilder.Entity<Mastro>().HasOptional(x => x.SezioneBilancio).WithMany().HasForeignKey(x => x.SezioneBilancioId);
+            modelBuilder.Entity<Mastro>().HasOptional(x => x.Parent).WithMany(x => x.Children).HasForeignKey(x => x.IdParent);
             modelBuilder.Entity<Pagamento>().HasKey(x => x.PagCod);
+            modelBuilder.Entity<Pagamento>().HasOptional(x => x.TipoPagamento).WithMany(x => x.pagamenti).HasForeignKey(x => x.tpag_id);
             // Account types, document types and balance sections are fixed codes of the enums.
             modelBuilder.Entity<TipoConto>().Property(x => x.Id).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
             modelBuilder.Entity<TipoDocumento>().HasKey(x => x.tipdoc_id).Property(x => x.tipdoc_id).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
