@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text;
 using QuabeRio;
 using Xunit;
 
@@ -105,6 +106,42 @@ namespace WandModel.Tests
                 Assert.Equal(22.00m, AliquotaIva.FindByAliquota(ctx, 22m).Aliquota);
                 Assert.True(Valuta.FindValutaDiConto(ctx).ValutaConto);
                 Assert.Equal(0, ctx.ChangeTracker.Entries().Count(e => e.State == System.Data.Entity.EntityState.Added));
+            }
+        }
+
+        private static bool getData(WandEfEntities ctx, Categoria categoria, string sql, StringBuilder errori)
+        {
+            using (var cmd = ctx.Database.Connection.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                using (var reader = cmd.ExecuteReader())
+                {
+                    reader.Read();
+                    return categoria.GetData(reader, errori);
+                }
+            }
+        }
+
+        [Fact]
+        public void Categoria_GetData_ReadsARawRowAndReportsCastErrors()
+        {
+            using (var ctx = TestDatabase.Create())
+            {
+                ctx.Categorie.Add(new Categoria() { Tipo = 2, Descrizione = "Ricambi", TipoCatDescr = "Magazzino" });
+                ctx.SaveChanges();
+                ctx.Database.Connection.Open();
+                var categoria = new Categoria();
+                var errori = new StringBuilder();
+                Assert.True(getData(ctx, categoria, "SELECT CatCod AS cat_cod, Tipo AS cat_tipo, Descrizione AS cat_descr, TipoCatDescr AS tipi_cat_descr FROM Categorias", errori));
+                Assert.Equal((1, CategoriaTypes.Ricambi, "Ricambi", "Magazzino"), (categoria.CatCod, categoria.CatType, categoria.Descrizione, categoria.TipoCatDescr));
+
+                // No cat_tipo column, and a NULL description: both keep what was read before.
+                Assert.True(getData(ctx, categoria, "SELECT CatCod + 1 AS cat_cod, NULL AS cat_descr FROM Categorias", errori));
+                Assert.Equal((2, CategoriaTypes.Ricambi, "Ricambi"), (categoria.CatCod, categoria.CatType, categoria.Descrizione));
+
+                Assert.False(getData(ctx, categoria, "SELECT CatCod + 2 AS cat_cod, Descrizione AS cat_tipo FROM Categorias", errori));
+                Assert.Equal(3, categoria.CatCod);
+                Assert.Equal(new InvalidCastException().Message, errori.ToString());
             }
         }
 

@@ -1,64 +1,51 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Data;
-using System.Text;
 using Xunit;
 
 namespace WandModel.Tests
 {
     public class ModelTests
     {
-        [Fact]
-        public void Opzione_GivesTypedViewsOfItsValue()
+        private static Opzione opzione(Opzione.OpzTypes tipo)
         {
-            var qualita = new Opzione();
-            qualita.Init(Opzione.OpzTypes.QualityLevelFoto);
-            Assert.Equal(11, qualita.OpzId);
-            Assert.True(qualita.IsGoodFotoQuality);
-            Assert.Equal(70, qualita.GetQualityLevelFoto());
-            qualita.OpzValue = "abc";
-            Assert.Equal(0, qualita.GetQualityLevelFoto());
-
-            var fileStream = new Opzione();
-            fileStream.Init(Opzione.OpzTypes.FileStream);
-            Assert.True(fileStream.IsFileStreamDisabled);
-            fileStream.IsFileStreamDisabled = false;
-            Assert.Equal("FileStreamEnabled", fileStream.OpzValue);
-            Assert.Equal(0, fileStream.GetQualityLevelFoto());
+            var opzione = new Opzione();
+            opzione.Init(tipo);
+            return opzione;
         }
 
         [Fact]
-        public void Categoria_GetData_ReadsTheRowAndReportsCastErrors()
+        public void Opzione_GivesTypedViewsOfItsValue()
         {
-            var table = new DataTable();
-            table.Columns.Add("cat_cod", typeof(int));
-            table.Columns.Add("cat_tipo", typeof(byte));
-            table.Columns.Add("cat_descr", typeof(string));
-            table.Rows.Add(5, (byte)2, "Ricambi");
-            var categoria = new Categoria();
-            using (var reader = table.CreateDataReader())
-            {
-                reader.Read();
-                Assert.True(categoria.GetData(reader, new StringBuilder()));
-            }
-            Assert.Equal(5, categoria.CatCod);
-            Assert.Equal(CategoriaTypes.Ricambi, categoria.CatType);
-            Assert.Equal("Ricambi", categoria.Descrizione);
+            var qualita = opzione(Opzione.OpzTypes.QualityLevelFoto);
+            Assert.Equal((11, "70", true, 70), (qualita.OpzId, qualita.OpzValue, qualita.IsGoodFotoQuality, qualita.GetQualityLevelFoto()));
+            qualita.QualityLevelFoto = "69";
+            Assert.False(qualita.IsGoodFotoQuality);
+            qualita.OpzValue = "abc";
+            Assert.Equal(0, qualita.GetQualityLevelFoto());
 
-            var wrong = new DataTable();
-            wrong.Columns.Add("cat_cod", typeof(int));
-            wrong.Columns.Add("cat_tipo", typeof(int));
-            wrong.Columns.Add("cat_descr", typeof(string));
-            wrong.Rows.Add(6, 2, DBNull.Value);
-            var errors = new StringBuilder();
-            using (var reader = wrong.CreateDataReader())
-            {
-                reader.Read();
-                Assert.False(categoria.GetData(reader, errors));
-            }
-            Assert.Equal(6, categoria.CatCod);
-            Assert.NotEqual(0, errors.Length);
+            var risoluzione = opzione(Opzione.OpzTypes.FotoResolution);
+            Assert.Equal(1080, risoluzione.GetFotoResolution());
+            risoluzione.IsKeepOriginalFotoResolution = true;
+            Assert.Equal(0, risoluzione.GetFotoResolution());
+            Assert.Equal(1080, risoluzione.GetFotoResolution(true));
+            // A row of another option ignores the quality setter and reads as 0.
+            risoluzione.QualityLevelFoto = "90";
+            Assert.Equal(0, risoluzione.GetQualityLevelFoto());
+
+            var docImg = opzione(Opzione.OpzTypes.QualityLevelDocImg);
+            Assert.Equal((5, true), (docImg.GetQualityLevelDocImg(), docImg.IsGoodDocImgQuality));
+            var metodo = opzione(Opzione.OpzTypes.SaveMethodDocImg);
+            Assert.Equal((true, false), (metodo.IsSaveMethodDocImgRidotta, metodo.IsSaveMethodDocImgOriginale));
+            metodo.IsSaveMethodDocImgOriginale = true;
+            Assert.False(metodo.IsSaveMethodDocImgRidotta);
+
+            var fileStream = opzione(Opzione.OpzTypes.FileStream);
+            Assert.True(fileStream.IsFileStreamDisabled);
+            fileStream.IsFileStreamDisabled = false;
+            Assert.Equal("FileStreamEnabled", fileStream.OpzValue);
+            Assert.Equal(false, opzione(Opzione.OpzTypes.StatoSavAutom).IsStatoSavAutomEnabled);
+            Assert.Null(fileStream.IsStatoSavAutomEnabled);
         }
 
         [Fact]
@@ -107,12 +94,20 @@ namespace WandModel.Tests
         [Fact]
         public void Entities_NotifyOnlyRealChanges()
         {
-            var veicolo = new Veicolo();
             var nomi = new List<string>();
+            var veicolo = new Veicolo();
+            var primaNota = new PrimaNota();
+            var operaio = new Operaio() { FotoData = new byte[] { 1, 2 } };
             veicolo.PropertyChanged += (s, e) => nomi.Add(e.PropertyName);
+            primaNota.PropertyChanged += (s, e) => nomi.Add(e.PropertyName);
+            operaio.PropertyChanged += (s, e) => nomi.Add(e.PropertyName);
             veicolo.Targa = "AB123CD";
             veicolo.Targa = "AB123CD";
-            Assert.Equal(new[] { "Targa" }, nomi);
+            primaNota.note = "Incasso";
+            primaNota.note = "Incasso";
+            // Arrays are compared by reference: equal bytes in a new array are a change.
+            operaio.FotoData = new byte[] { 1, 2 };
+            Assert.Equal(new[] { "Targa", "note", "FotoData" }, nomi);
         }
     }
 }
