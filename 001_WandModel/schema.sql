@@ -1044,7 +1044,7 @@ CREATE TABLE "OrarioGiornalieroes" (
   FOREIGN KEY ("ProfOrarioCod") REFERENCES "ProfiloOrarios" ("Cod") ON DELETE CASCADE
 );
 CREATE TABLE "OraPresenzas" (
-  "Prog" int NOT NULL,
+  "Prog" INTEGER PRIMARY KEY,
   "Data" datetime,
   "OraEntrata" tinyint,
   "MinutiEntrata" tinyint,
@@ -1056,7 +1056,6 @@ CREATE TABLE "OraPresenzas" (
   "SquadraturaEntrata" int NOT NULL,
   "SquadraturaUscita" int NOT NULL,
   "SquadraturaGiornaliera" bit NOT NULL,
-  PRIMARY KEY ("Prog"),
   FOREIGN KEY ("CauOrePreCod") REFERENCES "CausaleOrePresenzas" ("Cod") ON DELETE CASCADE,
   FOREIGN KEY ("OpeKey") REFERENCES "Operaios" ("Key") ON DELETE CASCADE
 );

@@ -41,8 +41,8 @@ using (var ctx = new WandEfEntities())
     profilo.OrarioGiornaliero.Add(new OrarioGiornaliero() { NumeroGiorno = 1, OraEntrataMattino = 8, MinutiEntrataMattino = 0, OraUscitaMattino = 12, MinutiUscitaMattino = 0, OraEntrataPomeriggio = 13, MinutiEntrataPomeriggio = 0, OraUscitaPomeriggio = 17, MinutiUscitaPomeriggio = 0 });
     ctx.ProfiliOrario.Add(profilo);
     ctx.Operai.Add(new Operaio() { Key = 10, Cod = 1, ProfOrarioCod = 1 });
-    ctx.OrePresenza.Add(new OraPresenza() { Prog = 1, OpeKey = 10, CauOrePreCod = 1, Data = giorno, Entrata = TimeSpan.FromHours(8), Uscita = TimeSpan.FromHours(12) });
-    ctx.OrePresenza.Add(new OraPresenza() { Prog = 2, OpeKey = 10, CauOrePreCod = 1, Data = giorno, Entrata = TimeSpan.FromHours(13), Uscita = TimeSpan.FromHours(17) });
+    ctx.OrePresenza.Add(new OraPresenza() { OpeKey = 10, CauOrePreCod = 1, Data = giorno, Entrata = TimeSpan.FromHours(8), Uscita = TimeSpan.FromHours(12) });
+    ctx.OrePresenza.Add(new OraPresenza() { OpeKey = 10, CauOrePreCod = 1, Data = giorno, Entrata = TimeSpan.FromHours(13), Uscita = TimeSpan.FromHours(17) });
     ctx.SaveChanges();
 }
 

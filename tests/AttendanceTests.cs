@@ -16,7 +16,9 @@ namespace WandModel.Tests
             Assert.Equal(0, CalcolaTotaliOrePresenzaGiornalieri.GetMinutiFromOre(double.NaN));
             Assert.Equal(90, CalcolaTotaliOrePresenzaGiornalieri.GetMinutiFromQta(90));
             Assert.Equal(0, CalcolaTotaliOrePresenzaGiornalieri.GetMinutiFromQta(90.5));
-            Assert.Equal(1.5, CalcolaTotaliOrePresenzaGiornalieri.GetQtaFromOrario(1, 30, 0));
+            Assert.Equal(90, CalcolaTotaliOrePresenzaGiornalieri.GetQtaFromOrario(1, 30, 0));
+            Assert.Equal(135, CalcolaTotaliOrePresenzaGiornalieri.GetQtaFromOrario(2, 15, 36));
+            Assert.Equal(450, CalcolaTotaliOrePresenzaGiornalieri.GetMinutiFromQta(CalcolaTotaliOrePresenzaGiornalieri.GetQtaFromOrario(7, 30, 0)));
 
             var ora = new OraPresenza { OraUscita = 17, MinutiUscita = 15 };
             Assert.Equal(0, ora.GetEntrataTotaleMinuti());
@@ -120,10 +122,8 @@ namespace WandModel.Tests
                 ctx.ProfiliOrario.Add(flessibile);
                 ctx.Operai.Add(new Operaio { Key = 10, Cod = codA, ProfOrarioCod = 1 });
                 ctx.Operai.Add(new Operaio { Key = 20, Cod = codB, ProfOrarioCod = 2 });
-                int prog = 1;
                 foreach (var t in timbrature)
                 {
-                    t.Prog = prog++;
                     t.CauOrePreCod = 1;
                     ctx.OrePresenza.Add(t);
                 }
@@ -202,10 +202,10 @@ namespace WandModel.Tests
         }
 
         [Fact]
-        public void CalcolaAssenze_FillsAbsencesAndMissingStamps()
+        public void CalcolaAssenze_FillsAbsencesAndMissingStampsBesideStoredOnes()
         {
-            DateTime lun = AttendanceData.Lun, sab = lun.AddDays(5);
-            AttendanceData.Seed(null, 1, 2);
+            DateTime lun = AttendanceData.Lun, mar = lun.AddDays(1), sab = lun.AddDays(5);
+            AttendanceData.Seed(null, 1, 2, AttendanceData.Timbratura(10, mar, 8, 0, 12, 0), AttendanceData.Timbratura(10, mar, 13, 0, 17, 0), AttendanceData.Timbratura(20, mar, 8, 0, 16, 0));
             var ctx = new WandEfEntities();
             var coppie = new List<KeyValuePair<DateTime, int>> { new(lun, 10), new(lun, 20), new(sab, 20) };
             Assert.True(CalcolaTotaliOrePresenzaGiornalieri.CalcolaAssenze(ref ctx, coppie, ctx.Operai.ToList(), true, ctx.CausaliOrePresenza.Find(1)));
@@ -215,8 +215,8 @@ namespace WandModel.Tests
             using (var db = new WandEfEntities())
             {
                 Assert.Equal(new[] { "10 4 0 0 0 480 0", "20 4 0 0 0 450 0", "20 9 0 0 0 0 0" }, AttendanceData.Totali(db.TotaliOreGiornaliere.ToList()));
-                var timbrature = db.OrePresenza.OrderBy(o => o.OpeKey).ToList().Select(o => $"{o.OpeKey} {o.Data:dd} {o.OraEntrata}:{o.MinutiEntrata} {o.OraUscita}:{o.MinutiUscita} {o.CauOrePreCod}");
-                Assert.Equal(new[] { "10 04 8:0 16:0 1", "20 04 8:0 15:30 1" }, timbrature);
+                var timbrature = db.OrePresenza.OrderBy(o => o.Prog).ToList().Select(o => $"{o.Prog} {o.OpeKey} {o.Data:dd} {o.OraEntrata}:{o.MinutiEntrata} {o.OraUscita}:{o.MinutiUscita} {o.CauOrePreCod}");
+                Assert.Equal(new[] { "1 10 05 8:0 12:0 1", "2 10 05 13:0 17:0 1", "3 20 05 8:0 16:0 1", "4 10 04 8:0 16:0 1", "5 20 04 8:0 15:30 1" }, timbrature);
             }
         }
 

@@ -55,7 +55,9 @@ namespace WandModel
         {
             try
             {
-                return (new TimeSpan(Ore, Minuti, Secondi)).TotalHours;
+                Double dRet;
+                Double.TryParse((new TimeSpan(Ore, Minuti,0)).TotalMinutes.ToString(), out dRet);
+                return dRet;
             }
             catch (Exception)
             {
@@ -310,7 +312,6 @@ namespace WandModel
                     {
                         //Aggiungo la giornata lavorativa con le ore mancanti rispetto a quelle previste dal profilo orario
                         OraPresenza NuovoGiornoLav = new OraPresenza();
-                        NuovoGiornoLav.Prog = NuovoGiornoLav.GetNextProg(zenbeRenEntitiesGestionePersonale);
                         NuovoGiornoLav.CausaliOrePresenza = CauOrePres;
                         NuovoGiornoLav.Data = TotaleOre.Data;
                         NuovoGiornoLav.OpeKey = TotaleOre.OpeKey;

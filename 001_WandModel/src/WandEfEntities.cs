@@ -128,7 +128,7 @@ namespace WandModel
             // Staff attendance
             modelBuilder.Entity<Operaio>().HasKey(x => x.Key).Property(x => x.Key).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
             modelBuilder.Entity<Operaio>().HasOptional(x => x.ProfiliOrario).WithMany(x => x.Operai).HasForeignKey(x => x.ProfOrarioCod);
-            modelBuilder.Entity<OraPresenza>().HasKey(x => x.Prog).Property(x => x.Prog).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+            modelBuilder.Entity<OraPresenza>().HasKey(x => x.Prog).Property(x => x.Prog).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
             modelBuilder.Entity<OraPresenza>().HasRequired(x => x.CausaliOrePresenza).WithMany().HasForeignKey(x => x.CauOrePreCod);
             modelBuilder.Entity<OraPresenza>().HasRequired(x => x.Operai).WithMany().HasForeignKey(x => x.OpeKey);
             modelBuilder.Entity<OraPresenza>().Ignore(x => x.Entrata).Ignore(x => x.Uscita);
