@@ -546,19 +546,13 @@ CREATE TABLE "Cais" (
   "cai_conduc_is_tel_b" bit NOT NULL,
   "cai_prop_is_cod_fisc_a" bit NOT NULL,
   "cai_prop_is_cod_fisc_b" bit NOT NULL,
-  "vei_cod_cli" nvarchar,
-  "vei_cod_cp" nvarchar,
+  "vei_cod_cli" nvarchar(128),
+  "vei_cod_cp" nvarchar(128),
   "sin_cod" nvarchar(128),
-  "Veicolo_VeiCod" nvarchar(128),
-  "Veicolo_VeiCod1" nvarchar(128),
-  "veicoli_VeiCod" nvarchar(128),
-  "veicoli1_VeiCod" nvarchar(128),
   PRIMARY KEY ("cai_cod"),
-  FOREIGN KEY ("Veicolo_VeiCod") REFERENCES "Veicoloes" ("VeiCod"),
-  FOREIGN KEY ("Veicolo_VeiCod1") REFERENCES "Veicoloes" ("VeiCod"),
-  FOREIGN KEY ("veicoli_VeiCod") REFERENCES "Veicoloes" ("VeiCod"),
-  FOREIGN KEY ("veicoli1_VeiCod") REFERENCES "Veicoloes" ("VeiCod"),
-  FOREIGN KEY ("sin_cod") REFERENCES "Sinistroes" ("sin_cod")
+  FOREIGN KEY ("sin_cod") REFERENCES "Sinistroes" ("sin_cod"),
+  FOREIGN KEY ("vei_cod_cli") REFERENCES "Veicoloes" ("VeiCod"),
+  FOREIGN KEY ("vei_cod_cp") REFERENCES "Veicoloes" ("VeiCod")
 );
 CREATE TABLE "CircostanzaCais" (
   "Id" INTEGER PRIMARY KEY,
@@ -1152,11 +1146,9 @@ CREATE INDEX "AttribuzioneIvas_IX_AliquotaIva_IvaCod" ON "AttribuzioneIvas" ("Al
 CREATE INDEX "AttribuzioneIvas_IX_CategoriaOperazioneIva_Id" ON "AttribuzioneIvas" ("CategoriaOperazioneIva_Id");
 CREATE INDEX "BancaCarrozzerias_IX_banca_cod" ON "BancaCarrozzerias" ("banca_cod");
 CREATE INDEX "BancaCarrozzerias_IX_conto_Id" ON "BancaCarrozzerias" ("conto_Id");
-CREATE INDEX "Cais_IX_Veicolo_VeiCod" ON "Cais" ("Veicolo_VeiCod");
-CREATE INDEX "Cais_IX_Veicolo_VeiCod1" ON "Cais" ("Veicolo_VeiCod1");
 CREATE INDEX "Cais_IX_sin_cod" ON "Cais" ("sin_cod");
-CREATE INDEX "Cais_IX_veicoli1_VeiCod" ON "Cais" ("veicoli1_VeiCod");
-CREATE INDEX "Cais_IX_veicoli_VeiCod" ON "Cais" ("veicoli_VeiCod");
+CREATE INDEX "Cais_IX_vei_cod_cli" ON "Cais" ("vei_cod_cli");
+CREATE INDEX "Cais_IX_vei_cod_cp" ON "Cais" ("vei_cod_cp");
 CREATE INDEX "CategoriaOperazioneIvas_IX_TipoCategoriaOperazioneIvaId" ON "CategoriaOperazioneIvas" ("TipoCategoriaOperazioneIvaId");
 CREATE INDEX "Categorias_IX_TipoCategoria_Cod" ON "Categorias" ("TipoCategoria_Cod");
 CREATE INDEX "Categorias_IX_TipoCategoria_Cod1" ON "Categorias" ("TipoCategoria_Cod1");

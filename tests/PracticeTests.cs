@@ -176,7 +176,7 @@ namespace WandModel.Tests
             }
             using (var ctx = new WandEfEntities())
             {
-                Pratica p = ctx.Pratiche.Include("Veicolo.Cliente.conti").Include("Documenti.voci").Include("sinistro.veicoli_x_sinistro").Include("sinistro.cais")
+                Pratica p = ctx.Pratiche.Include("Veicolo.Cliente.conti").Include("Documenti.voci").Include("sinistro.veicoli_x_sinistro").Include("sinistro.cais.veicoli").Include("sinistro.cais.veicoli1")
                     .Single(x => x.PraCod == sp.PraticaCli.PraCod);
                 Assert.Equal(sp.PraticaCli.Veicolo.VeiCod, p.Veicolo.VeiCod);
                 Assert.Equal(sp.PraticaCli.Veicolo.Cliente.CliCod, p.Veicolo.Cliente.CliCod);
@@ -184,7 +184,9 @@ namespace WandModel.Tests
                 Assert.Equal(2, p.Documenti.Count);
                 Assert.All(p.Documenti, d => Assert.Single(d.voci));
                 Assert.Equal(2, p.sinistro.veicoli_x_sinistro.Count);
-                Assert.Single(p.sinistro.cais);
+                Cai cai = Assert.Single(p.sinistro.cais);
+                Assert.Equal((cai.vei_cod_cli, cai.vei_cod_cp), (cai.veicoli.VeiCod, cai.veicoli1.VeiCod));
+                Assert.Equal((sp.PraticaCli.VeiCod, sp.PraticaCp.VeiCod), (cai.vei_cod_cli, cai.vei_cod_cp));
                 Assert.Equal(4, ctx.Pratiche.Count());
                 Assert.Equal(2, ctx.RelazioniPratiche.Count(r => r.pra_cod == sp2.PraticaCli.PraCod || r.pra_cod_vs == sp2.PraticaCli.PraCod));
                 Assert.Equal(4, ctx.Voci.Select(v => v.voc_cod).Distinct().Count());

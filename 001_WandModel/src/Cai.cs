@@ -493,7 +493,7 @@ namespace WandModel
 
 
         /// <summary>
-        /// vei_cod_cli and vei_cod_cp are plain codes kept apart from veicoli and veicoli1. Setting
+        /// vei_cod_cli and vei_cod_cp are the codes of veicoli and veicoli1. Outside a context, setting
         /// a code does not assign a Veicolo, and assigning a Veicolo does not set a code.
         /// </summary>
         public string vei_cod_cli

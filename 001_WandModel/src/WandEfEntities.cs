@@ -161,6 +161,8 @@ namespace WandModel
             modelBuilder.Entity<RelazionePratiche>().HasKey(x => new { x.pra_cod, x.pra_cod_vs });
             modelBuilder.Entity<RelazionePratiche>().HasRequired(x => x.praticaControparte).WithMany().HasForeignKey(x => x.pra_cod_vs);
             modelBuilder.Entity<Cai>().HasKey(x => x.cai_cod);
+            modelBuilder.Entity<Cai>().HasOptional(x => x.veicoli).WithMany(x => x.cais).HasForeignKey(x => x.vei_cod_cli);
+            modelBuilder.Entity<Cai>().HasOptional(x => x.veicoli1).WithMany(x => x.cais1).HasForeignKey(x => x.vei_cod_cp);
             modelBuilder.Entity<Cliente>().HasKey(x => x.CliCod);
             modelBuilder.Entity<Cliente>().HasRequired(x => x.conti).WithMany(x => x.clienti).HasForeignKey(x => x.cli_cnt_id);
             modelBuilder.Entity<Fotografia>().HasKey(x => x.FotoCod);
