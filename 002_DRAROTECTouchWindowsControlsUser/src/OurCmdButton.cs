@@ -10,12 +10,6 @@ namespace DRAROTEC.Touch.Windows.Controls.UserControls
     {
         public static readonly RoutedEvent CmdBtnClickEvent = EventManager.RegisterRoutedEvent("CmdBtnClick", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(OurCmdButton));
 
-        public event RoutedEventHandler CmdBtnClick
-        {
-            add { AddHandler(CmdBtnClickEvent, value); }
-            remove { RemoveHandler(CmdBtnClickEvent, value); }
-        }
-
         protected override void OnClick()
         {
             base.OnClick();
