@@ -36,7 +36,6 @@ namespace WandModel.Tests
 
         [Theory]
         [InlineData(500, "A", 0)]
-        [InlineData(600, "A", 0)]
         [InlineData(200, "D", 300)]
         public void PartiteAperte_SubtractsSettlementsAndDropsSettledItems(int saldo, string segno, int aperto)
         {

@@ -416,15 +416,32 @@ namespace WandModel.Tests
     [Collection("Database")]
     public class AccountingDatabaseTests
     {
+        /// <summary>One row of the table, its values passed as parameters.</summary>
+        static void Insert(WandEfEntities ctx, string table, string columns, params object[] values)
+        {
+            ctx.Database.ExecuteSqlCommand("INSERT INTO " + table + " (" + columns + ") VALUES (" + string.Join(", ", values.Select((v, i) => "{" + i + "}")) + ")", values);
+        }
+
         static PrimaNota SaveInvoice(WandEfEntities ctx)
         {
-            ctx.Database.ExecuteSqlCommand(
-                "INSERT INTO TipoContoes (Id) VALUES (1), (2), (4), (5); INSERT INTO TipoDocumentoes (tipdoc_id) VALUES (3); INSERT INTO SezioneBilancios (Id) VALUES (5);" +
-                "INSERT INTO Mastroes (Id, SezioneBilancioId) VALUES (1, 5); INSERT INTO TipoPagamentoes (id, catpag_id) VALUES (2, 1); INSERT INTO Pagamentoes (PagCod) VALUES (1);" +
-                "INSERT INTO RataPagamentoes (numero, percentuale, giorni, tpag_id, Pagamento_PagCod) VALUES (1, 50, 30, 2, 1), (2, 50, 60, 2, 1);" +
-                "INSERT INTO Contoes (Id, IdTipoConto, IdMastro, cnt_partite_gestite, cnt_risultato_esercizio) VALUES (100, 2, NULL, 1, 0), (40, 4, NULL, 0, 0), (60, 1, 1, 0, 0), (5, 5, NULL, 0, 0);" +
-                "INSERT INTO AliquotaIvas (IvaCod, Ordinaria, reverseCharge, nonComputaLiquidazione) VALUES (1, 1, 0, 0);" +
-                "INSERT INTO Causales (CauCod, TipoDocumento, tipoRiferimento, gestionePartite, cau_cnt_id_iva) VALUES (7, 3, 67, 'C', 40), (10, NULL, 67, 'S', NULL);");
+            foreach (int tipo in new[] { 1, 2, 4, 5 })
+            {
+                Insert(ctx, "TipoContoes", "Id", tipo);
+            }
+            Insert(ctx, "TipoDocumentoes", "tipdoc_id", 3);
+            Insert(ctx, "SezioneBilancios", "Id", 5);
+            Insert(ctx, "Mastroes", "Id, SezioneBilancioId", 1, 5);
+            Insert(ctx, "TipoPagamentoes", "id, catpag_id", 2, 1);
+            Insert(ctx, "Pagamentoes", "PagCod", 1);
+            Insert(ctx, "RataPagamentoes", "numero, percentuale, giorni, tpag_id, Pagamento_PagCod", 1, 50, 30, 2, 1);
+            Insert(ctx, "RataPagamentoes", "numero, percentuale, giorni, tpag_id, Pagamento_PagCod", 2, 50, 60, 2, 1);
+            Insert(ctx, "Contoes", "Id, IdTipoConto, IdMastro, cnt_partite_gestite, cnt_risultato_esercizio", 100, 2, DBNull.Value, 1, 0);
+            Insert(ctx, "Contoes", "Id, IdTipoConto, IdMastro, cnt_partite_gestite, cnt_risultato_esercizio", 40, 4, DBNull.Value, 0, 0);
+            Insert(ctx, "Contoes", "Id, IdTipoConto, IdMastro, cnt_partite_gestite, cnt_risultato_esercizio", 60, 1, 1, 0, 0);
+            Insert(ctx, "Contoes", "Id, IdTipoConto, IdMastro, cnt_partite_gestite, cnt_risultato_esercizio", 5, 5, DBNull.Value, 0, 0);
+            Insert(ctx, "AliquotaIvas", "IvaCod, Ordinaria, reverseCharge, nonComputaLiquidazione", 1, 1, 0, 0);
+            Insert(ctx, "Causales", "CauCod, TipoDocumento, tipoRiferimento, gestionePartite, cau_cnt_id_iva", 7, 3, 67, "C", 40);
+            Insert(ctx, "Causales", "CauCod, TipoDocumento, tipoRiferimento, gestionePartite, cau_cnt_id_iva", 10, DBNull.Value, 67, "S", DBNull.Value);
             var pn = new PrimaNota
             {
                 registrazioneData = AccountingData.RegistrationDate,

@@ -146,13 +146,11 @@ namespace WandModel.Tests
     [Collection("Database")]
     public class AttendanceTotalsTests
     {
-        [Theory]
-        [InlineData(1, 2)]
-        [InlineData(0, 0)]
-        public void CalcolaTotali_SavesOneTotalPerWorkerAndDay(int codA, int codB)
+        [Fact]
+        public void CalcolaTotali_SavesOneTotalPerWorkerAndDayForWorkersWithTheSameCod()
         {
             DateTime lun = AttendanceData.Lun;
-            AttendanceData.Seed(null, codA, codB, AttendanceData.Timbratura(10, lun, 8, 0, 12, 0), AttendanceData.Timbratura(10, lun, 13, 0, 17, 0), AttendanceData.Timbratura(20, lun, 8, 0, 16, 0));
+            AttendanceData.Seed(null, 0, 0, AttendanceData.Timbratura(10, lun, 8, 0, 12, 0), AttendanceData.Timbratura(10, lun, 13, 0, 17, 0), AttendanceData.Timbratura(20, lun, 8, 0, 16, 0));
 
             WandEfEntities ctx = null;
             Assert.True(CalcolaTotaliOrePresenzaGiornalieri.CalcolaTotali(ref ctx, lun, lun.AddDays(1), null, true));

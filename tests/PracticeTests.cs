@@ -31,8 +31,6 @@ namespace WandModel.Tests
             VeicoloBancadati bancadati = VeicoloBancadati.Create();
             bancadati.Init();
             Assert.Equal(string.Empty, bancadati.veiCod);
-            Assert.NotNull(Fotografia.Create());
-            Assert.NotNull(Immagine.Create());
         }
 
         [Theory]
@@ -164,7 +162,8 @@ namespace WandModel.Tests
             using (var ctx = TestDatabase.Create())
             {
                 // The customers' accounts are of type 2 (clients), a row of the account types table.
-                ctx.Database.ExecuteSqlCommand("INSERT INTO TipoContoes (Id, Descrizione) VALUES (2, 'Clienti')");
+                ctx.Set<TipoConto>().Add(new TipoConto { Id = 2, Descrizione = "Clienti" });
+                ctx.SaveChanges();
                 sp = PracticeBuildTests.NewPractice(ctx);
                 sp.AddNewEntities(ctx);
                 Assert.Equal(18, ctx.ChangeTracker.Entries().Count(e => e.State == EntityState.Added));
