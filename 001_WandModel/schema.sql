@@ -431,6 +431,7 @@ CREATE TABLE "VoceTemplateDocumentoes" (
 CREATE TABLE "Voces" (
   "voc_cod" INTEGER PRIMARY KEY,
   "doc_cod" nvarchar(128),
+  "aliquotaIva" decimal(18,2),
   "Categoria_CatCod" int,
   "AliquotaIva_IvaCod" int,
   FOREIGN KEY ("Categoria_CatCod") REFERENCES "Categorias" ("CatCod"),

@@ -138,7 +138,7 @@ namespace WandModel.Tests
         }
 
         [Fact]
-        public void DeepCopy_ClonesTheFieldsAndSharesTheReferences()
+        public void DeepCopy_ClonesTheFieldsAndSharesTheReferencesButNotTheHandlers()
         {
             var originale = Item(500m, "D", "C");
             originale.conto = new Conto();
@@ -152,7 +152,7 @@ namespace WandModel.Tests
             Assert.Same(originale.partiteSaldo, copia.partiteSaldo);
             Assert.Same(originale.conto, copia.conto);
             copia.importo = 1m;
-            Assert.Equal((1, 500m), (avvisi, originale.importo.Value));
+            Assert.Equal((0, 500m), (avvisi, originale.importo.Value));
 
             var assegnata = new Partita();
             assegnata.assign(originale);

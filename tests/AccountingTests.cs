@@ -337,6 +337,10 @@ namespace WandModel.Tests
             pn.dettagli.Remove(riga);
             riga.dare = 1m;
             Assert.Equal(new[] { "totaleDare", "totaleAvere", "sbilancio" }, raised);
+
+            raised.Clear();
+            pn.clear();
+            Assert.Equal(new[] { "totaleDare", "totaleAvere", "sbilancio" }, raised.Where(p => p.StartsWith("totale") || p == "sbilancio"));
         }
 
         [Fact]

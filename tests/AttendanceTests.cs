@@ -17,7 +17,7 @@ namespace WandModel.Tests
             Assert.Equal(90, CalcolaTotaliOrePresenzaGiornalieri.GetMinutiFromQta(90));
             Assert.Equal(0, CalcolaTotaliOrePresenzaGiornalieri.GetMinutiFromQta(90.5));
             Assert.Equal(90, CalcolaTotaliOrePresenzaGiornalieri.GetQtaFromOrario(1, 30, 0));
-            Assert.Equal(135, CalcolaTotaliOrePresenzaGiornalieri.GetQtaFromOrario(2, 15, 36));
+            Assert.Equal(135.6, CalcolaTotaliOrePresenzaGiornalieri.GetQtaFromOrario(2, 15, 36), 6);
             Assert.Equal(450, CalcolaTotaliOrePresenzaGiornalieri.GetMinutiFromQta(CalcolaTotaliOrePresenzaGiornalieri.GetQtaFromOrario(7, 30, 0)));
 
             var ora = new OraPresenza { OraUscita = 17, MinutiUscita = 15 };
@@ -102,11 +102,20 @@ namespace WandModel.Tests
                 var flessibile = new ProfiloOrario { Cod = 2, Flessibile = true, TotOreGiornaliereFlessibili = 7.5 };
                 switch (regola)
                 {
+                    case "Ritardo 7:50":
+                        foreach (var o in fisso.OrarioGiornaliero)
+                        {
+                            o.OraEntrataMattino = 7; o.MinutiEntrataMattino = 50;
+                        }
+                        goto case "Ritardo";
                     case "Ritardo":
                         fisso.RitardoAttivo = true; fisso.DifettoRitardoAbbuonoMinuti = 5; fisso.RitardoAPartireDaMinuti = 10; fisso.RitardoBloccoAggiuntivoMinuti = 15;
                         break;
                     case "Difetto":
                         fisso.DifettoAttivo = true; fisso.DifettoRitardoAbbuonoMinuti = 5; fisso.DifettoBloccoDecurtatoMinuti = 15;
+                        break;
+                    case "Flessibile senza ore":
+                        flessibile.TotOreGiornaliereFlessibili = null;
                         break;
                     case "Festivita":
                         ctx.Festivita.Add(new Festivita { Giorno = 4, Mese = 3 });
@@ -165,11 +174,13 @@ namespace WandModel.Tests
 
         [Theory]
         [InlineData("Ritardo", 10, 4, new[] { 8, 20, 12, 0 }, "4 1", "10 4 220 210 0 270 -10")]
+        [InlineData("Ritardo 7:50", 10, 4, new[] { 8, 2, 12, 0 }, "2 1", "10 4 238 250 0 240 12")]
         [InlineData("Difetto", 10, 4, new[] { 8, 0, 12, 0, 13, 0, 16, 50 }, "1 4", "10 4 470 465 0 15 -5")]
         [InlineData("Difetto", 10, 4, new[] { 8, 0, 12, 0, 13, 0, 16, 57 }, "1 2", "10 4 477 480 0 0 3")]
         [InlineData("Straordinario", 10, 4, new[] { 8, 0, 12, 0, 13, 0, 17, 47 }, "1 1", "10 4 527 480 45 0 -2")]
         [InlineData("Straordinario", 10, 4, new[] { 8, 0, 12, 0, 13, 0, 17, 20 }, "1 1", "10 4 500 480 0 0 -20")]
         [InlineData("Straordinario", 20, 4, new[] { 8, 0, 16, 17 }, "1 1", "20 4 497 450 45 0 -2")]
+        [InlineData("Straordinario", 20, 4, new[] { 8, 0, 16, 25 }, "1 1", "20 4 505 450 60 0 5")]
         [InlineData("Straordinario", 20, 9, new[] { 8, 0, 12, 0 }, "1 1", "20 9 240 0 240 0 0")]
         public void CalcolaTotali_AppliesTheProfileRules(string regola, int ope, int giorno, int[] orari, string squadratura, string totale)
         {
@@ -191,11 +202,16 @@ namespace WandModel.Tests
         }
 
         [Fact]
-        public void CalcolaTotali_WithoutWorkingTypologyFails()
+        public void CalcolaTotali_FailsWithoutWorkingTypologyOrWhenTheAbsencesCannotBeFilled()
         {
             var ctx = TestDatabase.Create();
             var ex = Assert.ThrowsAny<Exception>(() => CalcolaTotaliOrePresenzaGiornalieri.CalcolaTotali(ref ctx, AttendanceData.Lun, AttendanceData.Lun, null, false));
             Assert.StartsWith("WandModel.CalcolaTotaliOrePresenzaGiornalieri.CalcolaTotali:\n", ex.Message);
+            ctx.Dispose();
+
+            AttendanceData.Seed("Flessibile senza ore", 1, 2);
+            ctx = new WandEfEntities();
+            Assert.False(CalcolaTotaliOrePresenzaGiornalieri.CalcolaTotali(ref ctx, AttendanceData.Lun, AttendanceData.Lun, null, false));
             ctx.Dispose();
         }
 

@@ -77,14 +77,14 @@ namespace WandModel.Tests
 
     public class PracticeBuildTests
     {
-        // The practice of J27 with one item per estimate, given as a caller would after CreateAndInitEntities.
+        // The practice of J27 with one item at 22% VAT per estimate, given as a caller would after CreateAndInitEntities.
         internal static SuperPratica NewPractice(WandEfEntities ctx)
         {
             SuperPratica sp = new SuperPratica(ctx);
             sp.CreateAndInitEntities(true, true, 2);
             foreach (Documento d in sp.GetPreventivi())
             {
-                sp.InitVocePreventivo(sp.CreateVocePreventivo(d), d.DocCod);
+                sp.InitVocePreventivo(sp.CreateVocePreventivo(d), d.DocCod, 22m);
             }
             return sp;
         }
@@ -99,7 +99,7 @@ namespace WandModel.Tests
             Assert.Equal(cli.Veicolo.Cliente.CliCod, cli.Veicolo.CliCod);
             Assert.NotNull(cli.Veicolo.Cliente.conti);
             Assert.Equal(2, cli.Documenti.Count);
-            Assert.All(cli.Documenti, d => Assert.Equal((cli.PraCod, d.DocCod), (d.PraCod, Assert.Single(d.voci).doc_cod)));
+            Assert.All(cli.Documenti, d => Assert.Equal((cli.PraCod, d.DocCod, (decimal?)22m), (d.PraCod, Assert.Single(d.voci).doc_cod, d.voci[0].aliquotaIva)));
             Assert.Equal(cp.Veicolo.Cliente.CliCod, cp.Veicolo.CliCod);
             Assert.Same(sp.sinistro, cli.sinistro);
             Assert.Same(sp.sinistro, cp.sinistro);
@@ -181,7 +181,7 @@ namespace WandModel.Tests
                 Assert.Equal(sp.PraticaCli.Veicolo.Cliente.CliCod, p.Veicolo.Cliente.CliCod);
                 Assert.Equal(sp.PraticaCli.Veicolo.Cliente.conti.Codice, p.Veicolo.Cliente.conti.Codice);
                 Assert.Equal(2, p.Documenti.Count);
-                Assert.All(p.Documenti, d => Assert.Single(d.voci));
+                Assert.All(p.Documenti, d => Assert.Equal(22m, Assert.Single(d.voci).aliquotaIva));
                 Assert.Equal(2, p.sinistro.veicoli_x_sinistro.Count);
                 Cai cai = Assert.Single(p.sinistro.cais);
                 Assert.Equal((cai.vei_cod_cli, cai.vei_cod_cp), (cai.veicoli.VeiCod, cai.veicoli1.VeiCod));

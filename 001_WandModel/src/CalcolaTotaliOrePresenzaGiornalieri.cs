@@ -56,7 +56,7 @@ namespace WandModel
             try
             {
                 Double dRet;
-                Double.TryParse((new TimeSpan(Ore, Minuti,0)).TotalMinutes.ToString(), out dRet);
+                Double.TryParse((new TimeSpan(Ore, Minuti, Secondi)).TotalMinutes.ToString(), out dRet);
                 return dRet;
             }
             catch (Exception)
@@ -799,9 +799,10 @@ namespace WandModel
                                                                     }
                                                                     else
                                                                     {
-                                                                        // Within tolerance the stamped hour is kept and only
-                                                                        // the minutes are reset to the scheduled ones.
-                                                                        // Example: 8:12 against 8:00 becomes 8:00, code 2.
+                                                                        // Within tolerance the entry is reset to the scheduled
+                                                                        // one. Example: 8:12 against 8:00 becomes 8:00, and
+                                                                        // 9:02 against 8:50 becomes 8:50, code 2.
+                                                                        entrNewOre = entrPrev.Hours;
                                                                         if (OrarioNormale)
                                                                         {
                                                                             entrNewMinuti = OrarioGiorn.MinutiEntrataMattino.Value;
@@ -959,7 +960,10 @@ namespace WandModel
                         }
                     }
 
-                    CalcolaAssenze(ref zenbeRenEntitiesGestionePersonale, LGiorniOperai.Except(Complemento).ToList(), null, false, null);
+                    if (!CalcolaAssenze(ref zenbeRenEntitiesGestionePersonale, LGiorniOperai.Except(Complemento).ToList(), null, false, null))
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception ex)
@@ -1075,7 +1079,7 @@ namespace WandModel
                                 {
                                     if (((TotOreGiorn.ArrotondatoMinuti % ProfOrario.StraordinarioArrotondamentoMinuti)) != 0)
                                     {
-                                        if (TotOreGiorn.ArrotondatoMinuti + ProfOrario.StraordinarioAbbuonoMinuti % ProfOrario.StraordinarioArrotondamentoMinuti <= ProfOrario.StraordinarioAbbuonoMinuti)
+                                        if ((TotOreGiorn.ArrotondatoMinuti + ProfOrario.StraordinarioAbbuonoMinuti) % ProfOrario.StraordinarioArrotondamentoMinuti <= ProfOrario.StraordinarioAbbuonoMinuti)
                                         {
                                             TotOreGiorn.ArrotondatoMinuti = TotOreGiorn.ArrotondatoMinuti + ProfOrario.StraordinarioAbbuonoMinuti;
                                         }

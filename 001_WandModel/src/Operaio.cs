@@ -561,8 +561,9 @@ namespace WandModel
             }
             catch (Exception )
             {
-                // Any failure, including a database error, returns false. Key is not reset, so it
-                // may already hold the hash or a probe value.
+                // Any failure, including a database error, returns false. Key goes back to 0, so
+                // no unchecked hash or probe value is kept as the key.
+                Key = 0;
                 return false;
             }           
         }

@@ -800,11 +800,11 @@ namespace WandModel
         /// </summary>
         public Partita DeepCopy()
         {
-            // MemberwiseClone copies every field, including the PropertyChanged handler list.
-            // Handlers attached to the original therefore also receive notifications raised by the
-            // copy. Navigation properties, partiteSaldo and pt_row_ver stay shared with the
-            // original.
+            // MemberwiseClone copies every field, including the PropertyChanged handler list, which
+            // is dropped so that views bound to the original are not told of the copy's changes.
+            // Navigation properties, partiteSaldo and pt_row_ver stay shared with the original.
             Partita partita = (Partita)this.MemberwiseClone();
+            partita.PropertyChanged = null;
 
             // These produce new string instances with equal values. The strings not listed here
             // are shared, which has no effect on their values because strings are immutable.

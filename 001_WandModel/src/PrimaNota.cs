@@ -668,7 +668,7 @@ namespace WandModel
 
         private void copyDettagli(IEnumerable<PrimaNotaDettaglio> dettagli)
         {
-            this.dettagli.Clear();
+            this.dettagli.removeRange(this.dettagli.ToList());
             addDettagli(dettagli);
         }
 
@@ -685,7 +685,7 @@ namespace WandModel
 
         private void copyDettagliIva(IEnumerable<PrimaNotaIva> dettagli)
         {
-            this.dettagliIva.Clear();
+            this.dettagliIva.removeRange(this.dettagliIva.ToList());
             foreach (PrimaNotaIva primaNotaIva in dettagli)
             {
                 PrimaNotaIva primaNotaIva1 = new PrimaNotaIva();
@@ -753,8 +753,8 @@ namespace WandModel
             this.pn_pag_cod = null;
             this.contoClienteFornitore = null;
             this.pn_cnt_id_cliente_fornitore = null;
-            dettagli.Clear();
-            dettagliIva.Clear();
+            dettagli.removeRange(dettagli.ToList());
+            dettagliIva.removeRange(dettagliIva.ToList());
             dettagliCostiRicaviRegistrazioneFattura.Clear();
             this.tipoContoClienteFornitore = null;
             this.pn_tipcnt_id = null;
@@ -973,7 +973,7 @@ namespace WandModel
         /// </summary>
         private void createRowsInvoiceRecord()
         {
-            dettagli.Clear();
+            dettagli.removeRange(dettagli.ToList());
             // riga cliente o fornitore
 
             PrimaNotaDettaglio riga = buildRigaClienteFornitore();
@@ -1699,7 +1699,7 @@ namespace WandModel
         {
             // Both collections are cleared first so a rebuild replaces rows and items instead of
             // adding to them. pn_cnt_id_cliente_fornitore and pn_tipcnt_id must be set.
-            dettagli.Clear();
+            dettagli.removeRange(dettagli.ToList());
             partite.Clear();
             creaRigheDettaglioIncasso(
                 causale,
@@ -1899,7 +1899,7 @@ namespace WandModel
             IEnumerable<PartitaChiusura> partiteDaChiudere,
             TipoPagamento tipoPagamento)
         {
-            dettagli.Clear();
+            dettagli.removeRange(dettagli.ToList());
             partite.Clear();
             creaRigheDettaglioPagamento(
                 causale,

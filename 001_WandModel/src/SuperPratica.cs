@@ -271,9 +271,10 @@ namespace WandModel
         public Voce InitVocePreventivo(Voce VOCE, string sDocCod, decimal? aliquotaIva = 0)
         {
             VOCE.Init();
-            // doc_cod is assigned after Init, so the given code always overrides any value Init
-            // sets.
+            // doc_cod and the VAT rate are assigned after Init, so the given values always
+            // override any value Init sets.
             VOCE.doc_cod = sDocCod;
+            VOCE.aliquotaIva = aliquotaIva;
             return VOCE;
         }
 

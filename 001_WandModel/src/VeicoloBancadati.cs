@@ -222,6 +222,7 @@ namespace WandModel
             tipo = 0;
             tipoBancadati = 0;
             marCodice = String.Empty;
+            modCodice = String.Empty;
             verCodice = String.Empty;
             link = String.Empty;
             descrizione = String.Empty;

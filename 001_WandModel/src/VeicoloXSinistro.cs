@@ -1489,6 +1489,7 @@ NotifyPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string 
             this.veixsin_benef_cod_fisc = string.Empty;
             this.veixsin_benef_part_iva = string.Empty;
             this.veixsin_benef_tel = string.Empty;
+            this.veixsin_benef_email = string.Empty;
             // This default is 65, not 0, and is the other non-zero byte default. As with
             // veixsin_benef_tipo, a record after Init does not read as empty in this field.
             this.veixsin_benef_mod_pag = 65;

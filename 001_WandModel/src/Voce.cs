@@ -36,6 +36,20 @@ namespace WandModel
             }
         }
 
+        private decimal? _aliquotaIva;
+        public decimal? aliquotaIva
+        {
+            get { return _aliquotaIva; }
+            set
+            {
+                if (value != _aliquotaIva)
+                {
+                    _aliquotaIva = value;
+                    NotifyPropertyChanged();
+                }
+            }
+        }
+
         public static Voce Create()
         {
             return new Voce();

@@ -1258,7 +1258,7 @@ namespace WandModel
         {
             get 
             {
-                WandEfEntities WandContext = new WandEfEntities();
+                using WandEfEntities WandContext = new WandEfEntities();
                 // Only one row is read. No ordering is given, so with several rows the database
                 // decides which one comes back.
                 ParametriContabilita p = WandContext.ParametriContabilitaSet.FirstOrDefault();
@@ -1619,8 +1619,8 @@ namespace WandModel
         public static ParametriFatturazioneElettronica GetParametriFatturazioneElettronica()
         {
             ParametriFatturazioneElettronica _parametriFatturazioneElettronica = null;
-            // A new context is created on every call.
-            var _wand = new WandEfEntities();
+            // A new context is created on every call, and disposed when it returns.
+            using var _wand = new WandEfEntities();
             // All rows are loaded into memory before the first one is taken.
             var paramsfattele = _wand.ParametriFatturazioneElettronicas.ToList();
             // With rows present, the first in load order is used. No ordering is given, so with
