@@ -124,10 +124,10 @@ namespace DRAROTEC.Touch.Windows.Controls.UserControls
                 else
                 {
                     // Hidden, unlike Collapsed, keeps the layout space of Yes and No, so OK sits
-                    // in the same place it has next to them.
+                    // in the same place it has next to them. Cancel shows only for OKCancel.
                     this.BTN_SI.Visibility = Visibility.Hidden;
                     this.BTN_NO.Visibility = Visibility.Hidden;
-                    this.BTN_ANNULLA.Visibility = Visibility.Collapsed;
+                    this.BTN_ANNULLA.Visibility = (BottoniDaUsare == MessageBoxButton.OKCancel) ? Visibility.Visible : Visibility.Collapsed;
                     this.BTN_OK.Visibility = Visibility.Visible;
                     this.BTN_OK.Focus();
                 }
@@ -158,10 +158,12 @@ namespace DRAROTEC.Touch.Windows.Controls.UserControls
         }
 
         /// <summary>
-        /// Releases the wait loop in Show and re-enables the main layout.
+        /// Releases the wait loop in Show and re-enables the main layout. A pending auto-close is
+        /// stopped, so it cannot close a later message.
         /// </summary>
         public void Hide()
         {
+            this.m_dTimer.Stop();
             this.m_hideRequest = true;
             this.Visibility = Visibility.Hidden;
             this.m_uiMainLayoutContainer.IsEnabled = true;
