@@ -426,10 +426,10 @@ namespace WandModel
             get { return _documento; }
             set
             {
-                // The casts force a reference comparison, so no == operator on Documento takes
-                // part. Reassigning the same object does not notify, while an equal but distinct
-                // object does.
-                if ((object)value != (object)_documento)
+                // Documento defines no == operator, so this is a reference comparison.
+                // Reassigning the same object does not notify, while an equal but distinct object
+                // does.
+                if (value != _documento)
                 {
                     _documento = value;
                     NotifyPropertyChanged("documento");
@@ -442,7 +442,7 @@ namespace WandModel
             get { return _documentoProvvisorio; }
             set
             {
-                if ((object)value != (object)_documentoProvvisorio)
+                if (value != _documentoProvvisorio)
                 {
                     _documentoProvvisorio = value;
                     NotifyPropertyChanged("documentoProvvisorio");

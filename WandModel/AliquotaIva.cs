@@ -254,8 +254,7 @@ namespace WandModel
             get { return _aliquote_iva2; }
             set
             {
-                // AliquotaIva defines no == operator, so this is already a reference comparison.
-                // It behaves the same as the object casts used for TipoIva and operazioneIva.
+                // AliquotaIva defines no == operator, so this is a reference comparison.
                 if (value != _aliquote_iva2)
                 {
                     _aliquote_iva2 = value;
@@ -269,8 +268,8 @@ namespace WandModel
             get { return _TipoIva; }
             set
             {
-                // The casts force a reference comparison, so no == operator on TipoIva takes part.
-                if ((object)value != (object)_TipoIva)
+                // TipoIva defines no == operator, so this is a reference comparison.
+                if (value != _TipoIva)
                 {
                     _TipoIva = value;
                     NotifyPropertyChanged("TipoIva");
@@ -296,7 +295,7 @@ namespace WandModel
             get { return _operazioneIva; }
             set
             {
-                if ((object)value != (object)_operazioneIva)
+                if (value != _operazioneIva)
                 {
                     _operazioneIva = value;
                     NotifyPropertyChanged("operazioneIva");

@@ -67,9 +67,8 @@ namespace WandModel
 
             set
             {
-                // Same lifted comparison written as a negated ==. Null to null is no change; null
-                // to 0 is a change.
-                if (!(value == _periodoOre))
+                // Same lifted comparison. Null to null is no change; null to 0 is a change.
+                if (value != _periodoOre)
                 {
                     _periodoOre = value;
                     NotifyPropertyChanged();

@@ -131,7 +131,7 @@ namespace WandModel
             {
                 // Lifted nullable comparison: two nulls are equal, and null against any id is a
                 // change.
-                if (!(value == _tpag_id))
+                if (value != _tpag_id)
                 {
                     _tpag_id = value;
                     NotifyPropertyChanged();
@@ -152,7 +152,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _pag_predefinito))
+                if (value != _pag_predefinito)
                 {
                     _pag_predefinito = value;
                     NotifyPropertyChanged();

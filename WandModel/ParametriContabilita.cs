@@ -29,7 +29,7 @@ namespace WandModel
             {
                 // Lifted comparison on Int16?: two nulls are equal, and null against 0 is a
                 // change.
-                if (!(value == _tipoContabilita))
+                if (value != _tipoContabilita)
                 {
                     _tipoContabilita = value;
                     NotifyPropertyChanged();
@@ -155,7 +155,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cau_cod_fattura_cliente))
+                if (value != _parcont_cau_cod_fattura_cliente)
                 {
                     _parcont_cau_cod_fattura_cliente = value;
                     NotifyPropertyChanged();
@@ -176,7 +176,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cau_cod_incasso_fattura_cliente))
+                if (value != _parcont_cau_cod_incasso_fattura_cliente)
                 {
                     _parcont_cau_cod_incasso_fattura_cliente = value;
                     NotifyPropertyChanged();
@@ -197,7 +197,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cau_cod_fattura_fornitore))
+                if (value != _parcont_cau_cod_fattura_fornitore)
                 {
                     _parcont_cau_cod_fattura_fornitore = value;
                     NotifyPropertyChanged();
@@ -218,7 +218,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cau_cod_pagamento_fattura_fornitore))
+                if (value != _parcont_cau_cod_pagamento_fattura_fornitore)
                 {
                     _parcont_cau_cod_pagamento_fattura_fornitore = value;
                     NotifyPropertyChanged();
@@ -239,7 +239,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cau_cod_versamento_banca))
+                if (value != _parcont_cau_cod_versamento_banca)
                 {
                     _parcont_cau_cod_versamento_banca = value;
                     NotifyPropertyChanged();
@@ -260,7 +260,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cau_cod_prelevamento_banca))
+                if (value != _parcont_cau_cod_prelevamento_banca)
                 {
                     _parcont_cau_cod_prelevamento_banca = value;
                     NotifyPropertyChanged();
@@ -281,7 +281,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cnt_id_abbuoni_passivi))
+                if (value != _parcont_cnt_id_abbuoni_passivi)
                 {
                     _parcont_cnt_id_abbuoni_passivi = value;
                     NotifyPropertyChanged();
@@ -302,7 +302,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cnt_id_abbuoni_attivi))
+                if (value != _parcont_cnt_id_abbuoni_attivi)
                 {
                     _parcont_cnt_id_abbuoni_attivi = value;
                     NotifyPropertyChanged();
@@ -323,7 +323,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cau_cod_nota_di_credito_cliente))
+                if (value != _parcont_cau_cod_nota_di_credito_cliente)
                 {
                     _parcont_cau_cod_nota_di_credito_cliente = value;
                     NotifyPropertyChanged();
@@ -344,7 +344,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_pag_cod_fattura_cliente))
+                if (value != _parcont_pag_cod_fattura_cliente)
                 {
                     _parcont_pag_cod_fattura_cliente = value;
                     NotifyPropertyChanged();
@@ -365,7 +365,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_conto_clienti_default_mastro_id))
+                if (value != _parcont_conto_clienti_default_mastro_id)
                 {
                     _parcont_conto_clienti_default_mastro_id = value;
                     NotifyPropertyChanged();
@@ -386,7 +386,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_conto_fornitori_default_mastro_id))
+                if (value != _parcont_conto_fornitori_default_mastro_id)
                 {
                     _parcont_conto_fornitori_default_mastro_id = value;
                     NotifyPropertyChanged();
@@ -407,7 +407,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cnt_id_contropartita_acquisti))
+                if (value != _parcont_cnt_id_contropartita_acquisti)
                 {
                     _parcont_cnt_id_contropartita_acquisti = value;
                     NotifyPropertyChanged();
@@ -428,7 +428,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cau_cod_nota_di_credito_fornitore))
+                if (value != _parcont_cau_cod_nota_di_credito_fornitore)
                 {
                     _parcont_cau_cod_nota_di_credito_fornitore = value;
                     NotifyPropertyChanged();
@@ -449,7 +449,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cnt_id_ritenute_irpef))
+                if (value != _parcont_cnt_id_ritenute_irpef)
                 {
                     _parcont_cnt_id_ritenute_irpef = value;
                     NotifyPropertyChanged();
@@ -470,7 +470,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _parcont_cnt_id_ritenute_previdenziali))
+                if (value != _parcont_cnt_id_ritenute_previdenziali)
                 {
                     _parcont_cnt_id_ritenute_previdenziali = value;
                     NotifyPropertyChanged();

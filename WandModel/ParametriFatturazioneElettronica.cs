@@ -215,7 +215,7 @@ namespace WandModel
 
             set
             {
-                if (!(value == _tipoInvio))
+                if (value != _tipoInvio)
                 {
                     _tipoInvio = value;
                     NotifyPropertyChanged();

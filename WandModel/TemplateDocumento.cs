@@ -59,10 +59,8 @@ namespace WandModel
             get { return _td_tipdoc_id; }
             set
             {
-                System.Nullable<int> temp = value;
-                var x = _td_tipdoc_id;
                 // null and 0 are treated as different values, so switching between them notifies.
-                if (!(temp.GetValueOrDefault().Equals(x.GetValueOrDefault()) && temp.HasValue == x.HasValue))
+                if (value != _td_tipdoc_id)
                 {
                     _td_tipdoc_id = value;
                     NotifyPropertyChanged("td_tipdoc_id");
@@ -76,9 +74,7 @@ namespace WandModel
             get { return _td_stipdoc_id; }
             set
             {
-                System.Nullable<int> temp = value;
-                var x = _td_stipdoc_id;
-                if (!(temp.GetValueOrDefault().Equals(x.GetValueOrDefault()) && temp.HasValue == x.HasValue))
+                if (value != _td_stipdoc_id)
                 {
                     _td_stipdoc_id = value;
                     NotifyPropertyChanged("td_stipdoc_id");

@@ -39,12 +39,10 @@ namespace WandModel
             get { return _tempo; }
             set
             {
-                Nullable<double> temp = value;
-                Nullable<double> x = _tempo;
                 // Nullable values count as equal only when both are null or both hold the same
                 // number. Changing null to 0 raises the event, 0 to 0 does not, and since NaN
                 // never equals itself, assigning NaN always notifies.
-                if (!(temp.GetValueOrDefault() == x.GetValueOrDefault() && temp.HasValue == x.HasValue))
+                if (value != _tempo)
                 {
                     _tempo = value;
                     NotifyPropertyChanged("tempo");
@@ -57,11 +55,9 @@ namespace WandModel
             get { return _tvtd_vtd_id; }
             set
             {
-                Nullable<int> temp = value;
-                Nullable<int> x = _tvtd_vtd_id;
                 // The same nullable rule applies to the ids; setting an id does not update the
                 // matching navigation property, nor the reverse.
-                if (!(temp.GetValueOrDefault() == x.GetValueOrDefault() && temp.HasValue == x.HasValue))
+                if (value != _tvtd_vtd_id)
                 {
                     _tvtd_vtd_id = value;
                     NotifyPropertyChanged("tvtd_vtd_id");
@@ -74,9 +70,7 @@ namespace WandModel
             get { return _tvtd_int_id; }
             set
             {
-                Nullable<int> temp = value;
-                Nullable<int> x = _tvtd_int_id;
-                if (!(temp.GetValueOrDefault() == x.GetValueOrDefault() && temp.HasValue == x.HasValue))
+                if (value != _tvtd_int_id)
                 {
                     _tvtd_int_id = value;
                     NotifyPropertyChanged("tvtd_int_id");
@@ -89,9 +83,7 @@ namespace WandModel
             get { return _tvtd_diff_id; }
             set
             {
-                Nullable<int> temp = value;
-                Nullable<int> x = _tvtd_diff_id;
-                if (!(temp.GetValueOrDefault() == x.GetValueOrDefault() && temp.HasValue == x.HasValue))
+                if (value != _tvtd_diff_id)
                 {
                     _tvtd_diff_id = value;
                     NotifyPropertyChanged("tvtd_diff_id");

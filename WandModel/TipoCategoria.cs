@@ -59,10 +59,8 @@ namespace WandModel
             get { return _categoriaPredefinitaCod; }
             set
             {
-                Nullable<int> temp = value;
-                Nullable<int> x = _categoriaPredefinitaCod;
                 // null and 0 count as different values, so switching between them notifies.
-                if (!(temp.GetValueOrDefault().Equals(x.GetValueOrDefault()) && temp.HasValue == x.HasValue))
+                if (value != _categoriaPredefinitaCod)
                 {
                     _categoriaPredefinitaCod = value;
                     NotifyPropertyChanged("CategoriaPredefinitaCod");
