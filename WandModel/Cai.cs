@@ -618,9 +618,7 @@ namespace WandModel
         /// </summary>
         public static Cai Create()
         {
-            var result = new Cai();
-            
-            return result;
+            return new Cai();
         }
 
         /// <summary>

@@ -280,7 +280,7 @@ namespace WandModel
                             {
                                 TotaleOre.AssenzaMinuti = 0;
                             }
-                            if (((int)GiornoOpe.Key.DayOfWeek) == 0 && ProfOrario.DomenicaCompresoInFlessibile == false)
+                            if (GiornoOpe.Key.DayOfWeek == DayOfWeek.Sunday && ProfOrario.DomenicaCompresoInFlessibile == false)
                             {
                                 TotaleOre.AssenzaMinuti = 0;
                             }
@@ -620,7 +620,7 @@ namespace WandModel
                                     {
                                         NuovoGiorno = true;
                                     }
-                                    if (((int)TotaleOre.Data.DayOfWeek) == 0 && Profilo.DomenicaCompresoInFlessibile == false) //calcolo domenica
+                                    if (TotaleOre.Data.DayOfWeek == DayOfWeek.Sunday && Profilo.DomenicaCompresoInFlessibile == false) //calcolo domenica
                                     {
                                         NuovoGiorno = true;
                                     }
@@ -1052,7 +1052,7 @@ namespace WandModel
                     {
                         Festivita = true;
                     }
-                    if (((int)TotOreGiorn.Data.DayOfWeek) == 0 && ProfOrario.DomenicaCompresoInFlessibile == false)
+                    if (TotOreGiorn.Data.DayOfWeek == DayOfWeek.Sunday && ProfOrario.DomenicaCompresoInFlessibile == false)
                     {
                         Festivita = true;
                     }
@@ -1210,7 +1210,7 @@ namespace WandModel
                         {
                             if (((StraordinarioMinuti + ProfOrario.StraordinarioAbbuonoMinuti) % (ProfOrario.StraordinarioArrotondamentoMinuti)) != 0)
                             {
-                                StraordinarioMinuti = StraordinarioMinuti - ((Int32)StraordinarioMinuti % (ProfOrario.StraordinarioArrotondamentoMinuti).Value);
+                                StraordinarioMinuti = StraordinarioMinuti - (StraordinarioMinuti % (ProfOrario.StraordinarioArrotondamentoMinuti).Value);
                             }
                             else
                             {
@@ -1316,7 +1316,7 @@ namespace WandModel
                             {
                                 if (((StraordinarioMinuti + ProfOrario.StraordinarioAbbuonoMinuti) % (ProfOrario.StraordinarioArrotondamentoMinuti)) != 0)
                                 {
-                                    StraordinarioMinuti = StraordinarioMinuti - ((Int32)StraordinarioMinuti % (ProfOrario.StraordinarioArrotondamentoMinuti).Value);
+                                    StraordinarioMinuti = StraordinarioMinuti - (StraordinarioMinuti % (ProfOrario.StraordinarioArrotondamentoMinuti).Value);
                                 }
                                 else
                                 {

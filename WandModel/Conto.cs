@@ -359,8 +359,7 @@ public class Conto : System.ComponentModel.INotifyPropertyChanged
     /// </summary>
     public static WandModel.Conto Create()
     {
-        var entity = new Conto();
-        return entity;
+        return new Conto();
     }
 
     /// <summary>
@@ -426,7 +425,7 @@ public class Conto : System.ComponentModel.INotifyPropertyChanged
         {
             if (SezioneBilancio == null)
                 return false;
-            if (SezioneBilancio.Id == 1 || SezioneBilancio.Id == 2)
+            if (SezioneBilancio.Id == (int)SezioniBilancioEnum.Attivita || SezioneBilancio.Id == (int)SezioniBilancioEnum.Passivita)
                 return true;
             else
                 return false;
@@ -443,7 +442,7 @@ public class Conto : System.ComponentModel.INotifyPropertyChanged
         {
             if (SezioneBilancio == null)
                 return false;
-            if (SezioneBilancio.Id == 4 || SezioneBilancio.Id == 5)
+            if (SezioneBilancio.Id == (int)SezioniBilancioEnum.Costo || SezioneBilancio.Id == (int)SezioniBilancioEnum.Ricavo)
                 return true;
             else
                 return false;

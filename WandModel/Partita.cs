@@ -656,12 +656,12 @@ namespace WandModel
             // take the text branch. documentoNumero must not be null, because IsMatch throws on
             // null.
             System.Text.RegularExpressions.Regex isNumeric = new System.Text.RegularExpressions.Regex("^\\s*\\d+\\s*$");
-            decimal num;
-            if (isNumeric.IsMatch(documentoNumero) && Decimal.TryParse(documentoNumero, out num))
+            decimal numeroDecimale;
+            if (isNumeric.IsMatch(documentoNumero) && Decimal.TryParse(documentoNumero, out numeroDecimale))
             {
                 // Numeric text gets the 20-digit form. Unlike NumeroPartita(string), "42" produces
                 // twenty characters here rather than ten.
-                return NumeroPartita(documentoData, num);
+                return NumeroPartita(documentoData, numeroDecimale);
             }
             else
             {
@@ -745,7 +745,7 @@ namespace WandModel
         /// </summary>
         static public Partita creaPartitaSaldo(string numeroPartita, DateTime scadenza, Conto conto, string documentoNumero, string documentoSerie, DateTime documentoData, decimal documentoTotale, TipoPagamento tipoPagamento, SegnoPartitaEnum segnoPartita, decimal importoDaSaldare)
         {
-            var partita = new Partita()
+            return new Partita()
             {
                 numero = string.IsNullOrWhiteSpace(numeroPartita) ? Partita.NumeroPartita2(documentoData, documentoNumero) : numeroPartita,
                 dataScadenza = scadenza,
@@ -764,7 +764,6 @@ namespace WandModel
                 tpag_id = tipoPagamento.id,
                 tipoPagamento = tipoPagamento
             };
-            return partita;
         }
 
         /// <summary>
@@ -837,8 +836,7 @@ namespace WandModel
             {
                 // Each element is copied through DeepCopy, so it shares the same references that
                 // DeepCopy leaves shared.
-                var partita = item.DeepCopy();
-                list.Add(partita);
+                list.Add(item.DeepCopy());
             }
             return list;
         }

@@ -676,10 +676,10 @@ namespace WandModel
         {
             foreach (PrimaNotaDettaglio primaNotaDettaglio in dettagli)
             {
-                PrimaNotaDettaglio primaNotaDettaglio1 = new PrimaNotaDettaglio();
-                primaNotaDettaglio1.primaNotaMaster = this;
-                primaNotaDettaglio1.assign(primaNotaDettaglio);
-                this.dettagli.Add(primaNotaDettaglio1);
+                PrimaNotaDettaglio nuovoDettaglio = new PrimaNotaDettaglio();
+                nuovoDettaglio.primaNotaMaster = this;
+                nuovoDettaglio.assign(primaNotaDettaglio);
+                this.dettagli.Add(nuovoDettaglio);
             }
         }
 
@@ -688,10 +688,10 @@ namespace WandModel
             this.dettagliIva.removeRange(this.dettagliIva.ToList());
             foreach (PrimaNotaIva primaNotaIva in dettagli)
             {
-                PrimaNotaIva primaNotaIva1 = new PrimaNotaIva();
-                primaNotaIva1.primaNotaMaster = this;
-                primaNotaIva1.assign(primaNotaIva);
-                this.dettagliIva.Add(primaNotaIva1);
+                PrimaNotaIva nuovaIva = new PrimaNotaIva();
+                nuovaIva.primaNotaMaster = this;
+                nuovaIva.assign(primaNotaIva);
+                this.dettagliIva.Add(nuovaIva);
             }
         }
 
@@ -702,11 +702,11 @@ namespace WandModel
         {
             foreach (PrimaNotaIva primaNotaIva in dettagli)
             {
-                PrimaNotaIva primaNotaIva1 = new PrimaNotaIva();
-                primaNotaIva1.primaNotaMaster = this;
-                primaNotaIva1.assign(primaNotaIva);
-                primaNotaIva1.id = 0;
-                this.dettagliIva.Add(primaNotaIva1);
+                PrimaNotaIva nuovaIva = new PrimaNotaIva();
+                nuovaIva.primaNotaMaster = this;
+                nuovaIva.assign(primaNotaIva);
+                nuovaIva.id = 0;
+                this.dettagliIva.Add(nuovaIva);
             }
         }
 
@@ -718,11 +718,11 @@ namespace WandModel
             this.partite.Clear();
             foreach (Partita partita in partite)
             {
-                Partita partita1 = new Partita();
-                partita1.primaNota = this;
-                partita1.assign(partita);
-                partita1.id = 0;
-                this.partite.Add(partita1);
+                Partita nuovaPartita = new Partita();
+                nuovaPartita.primaNota = this;
+                nuovaPartita.assign(partita);
+                nuovaPartita.id = 0;
+                this.partite.Add(nuovaPartita);
             }
         }
 
@@ -1025,8 +1025,7 @@ namespace WandModel
         private void createPartiteInvoiceRecord()
         {
             partite.Clear();
-            List<Partita> list = creaPartite();
-            partite.addRange(list);
+            partite.addRange(creaPartite());
         }
 
         /// <summary>
@@ -1149,8 +1148,7 @@ namespace WandModel
             {
                 if (dett.flagPartite == 'C'.ToString())
                 {
-                    var list = createPartite(dett);
-                    retList.AddRange(list);
+                    retList.AddRange(createPartite(dett));
                 }
             }
             return retList;
@@ -1462,12 +1460,12 @@ namespace WandModel
             }
 
             List<PrimaNotaDettaglio> bancaList = dettagli.Where(x => x.pnd_tipcnt_id == 5).ToList();
-            int num = bancaList.Count();
-            if (num == 0)
+            int count = bancaList.Count();
+            if (count == 0)
             {
                 throw new PrimaNotaException("La registrazione di pagamento deve contenere una riga con il conto di tipo banca.");
             }
-            if (num > 1)
+            if (count > 1)
             {
                 throw new PrimaNotaException("La registrazione di incasso non può contenere più di una riga con il conto di tipo banca.");
             }
@@ -2043,7 +2041,7 @@ namespace WandModel
         /// </summary>
         public int CountRecordsWithSameDocumentData(WandEfEntities entities)
         {
-            int ret = entities.PrimaNotas
+            return entities.PrimaNotas
                        .Where(
                            p => p.pn_cnt_id_cliente_fornitore == this.pn_cnt_id_cliente_fornitore &&
                            p.pn_tipdoc_id == this.pn_tipdoc_id &&
@@ -2052,8 +2050,6 @@ namespace WandModel
                            p.documentoSerie.CompareTo(this.documentoSerie) == 0
                            )
                        .Count();
-
-            return ret;
         }
 
         /// <summary>
@@ -2062,7 +2058,7 @@ namespace WandModel
         /// </summary>
         public int ExistPartiteSaldo(WandEfEntities entities)
         {
-            int ret = entities.Partite
+            return entities.Partite
                        .Where(
                             p => p.pt_cnt_id == this.pn_cnt_id_cliente_fornitore &&
                             p.tipoDocumentoFiscale == this.pn_tipdoc_id &&
@@ -2072,8 +2068,6 @@ namespace WandModel
                             p.flagCreaSalda == "S"
                            )
                        .Count();
-
-            return ret;
         }
 
         /// <summary>

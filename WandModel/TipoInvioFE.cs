@@ -27,14 +27,12 @@ namespace WandModel
         /// </summary>
         public static IList<TipoInvioFE> LoadData()
         {
-            List<TipoInvioFE> resultVariab = new List<TipoInvioFE>()
+            return new List<TipoInvioFE>()
             {
                 new TipoInvioFE(){ Cod = tipoInvioNessunoCod, Descr = tipoInvioNessunokDescr },
                 new TipoInvioFE(){ Cod = tipoInvioFullPackCod, Descr = tipoInvioFullPackDescr },
                 new TipoInvioFE(){ Cod = tipoInvioDigitalHubCod, Descr = tipoInvioDigitalHubDescr }
             };
-
-            return resultVariab;
         }
         
         /// <summary>
