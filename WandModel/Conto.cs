@@ -371,7 +371,7 @@ public class Conto : System.ComponentModel.INotifyPropertyChanged
     {
         string guid = Guid.NewGuid().ToString();
         Codice = guid.Substring(guid.Length - 10, 10);
-        IdTipoConto = bCliente ? 2 : 3;
+        IdTipoConto = bCliente ? (int)TipiContoEnum.Clienti : (int)TipiContoEnum.Fornitori;
     }
 
     #endregion
@@ -516,7 +516,7 @@ public class Conto : System.ComponentModel.INotifyPropertyChanged
     {
         get
         {
-            return IdTipoConto == 2;
+            return IdTipoConto == (int)TipiContoEnum.Clienti;
         }
     }
 
@@ -524,7 +524,7 @@ public class Conto : System.ComponentModel.INotifyPropertyChanged
     {
         get
         {
-            return IdTipoConto == 3;
+            return IdTipoConto == (int)TipiContoEnum.Fornitori;
         }
     }
 

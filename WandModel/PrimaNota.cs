@@ -604,7 +604,7 @@ namespace WandModel
             // Picks rows whose account's Mastro has SezioneBilancioId 4 or 5. Rows without a
             // Mastro are skipped, but every row needs a conto. The same instances are added, so
             // edits to them show in dettagli.
-            var list = dettagli.Where(x => x.conto.Mastro != null && ((x.conto.Mastro.SezioneBilancioId == 4) || (x.conto.Mastro.SezioneBilancioId == 5))).ToList();
+            var list = dettagli.Where(x => x.conto.Mastro != null && ((x.conto.Mastro.SezioneBilancioId == (int)SezioniBilancioEnum.Costo) || (x.conto.Mastro.SezioneBilancioId == (int)SezioniBilancioEnum.Ricavo))).ToList();
             dettagliCostiRicaviRegistrazioneFattura.Clear();
             foreach (var d in list)
             {
@@ -841,10 +841,10 @@ namespace WandModel
                         switch (causale.tipoRiferimento)
                         {
                             case Causale.TipiRiferimentiEnum.Clienti:
-                                riga.pnd_tipcnt_id = 2;
+                                riga.pnd_tipcnt_id = (int)TipiContoEnum.Clienti;
                                 break;
                             case Causale.TipiRiferimentiEnum.Fornitori:
-                                riga.pnd_tipcnt_id = 3;
+                                riga.pnd_tipcnt_id = (int)TipiContoEnum.Fornitori;
                                 break;
                         }
                         if ((causale.TipoDocumento == (int)TipoDocumento.TipoDocumentoEnum.Fattura)
@@ -920,7 +920,7 @@ namespace WandModel
                         }
                         riga.pnd_cnt_id = causale.cau_cnt_id_iva.Value;
                         riga.conto = causale.contoIva;
-                        riga.pnd_tipcnt_id = 4;
+                        riga.pnd_tipcnt_id = (int)TipiContoEnum.Iva;
 
                         if ((causale.TipoDocumento == (int)TipoDocumento.TipoDocumentoEnum.Fattura)
                             && (causale.tipoRiferimento == Causale.TipiRiferimentiEnum.Clienti)
@@ -991,7 +991,7 @@ namespace WandModel
                 r.causale = causale;
                 r.pnd_cnt_id = r.conto.Id;
                 r.pnd_tipcnt_id = r.conto.Tipo.Id;
-                r.pnd_tipcnt_id = 1;
+                r.pnd_tipcnt_id = (int)TipiContoEnum.Generico;
                 dettagli.Add(r);
             }
 
@@ -1338,17 +1338,17 @@ namespace WandModel
                 throw new PrimaNotaException("La registrazione non contiene righe.");
             }
 
-            if (dettagli.Where(x => x.pnd_tipcnt_id == 2).Count() == 0)
+            if (dettagli.Where(x => x.pnd_tipcnt_id == (int)TipiContoEnum.Clienti).Count() == 0)
             {
                 throw new PrimaNotaException("La registrazione di incasso deve contenere una riga con il conto del cliente.");
             }
 
-            if (dettagli.Where(x => x.pnd_tipcnt_id == 2).Count() > 1)
+            if (dettagli.Where(x => x.pnd_tipcnt_id == (int)TipiContoEnum.Clienti).Count() > 1)
             {
                 throw new PrimaNotaException("La registrazione di incasso non può contenere più di una riga con il conto del cliente.");
             }
 
-            return dettagli.Where(x => x.pnd_tipcnt_id == 2).First();
+            return dettagli.Where(x => x.pnd_tipcnt_id == (int)TipiContoEnum.Clienti).First();
         }
 
         private List<PrimaNotaDettaglio> getRigheContropartitaClienteRegistrazioneIncassoFattura()
@@ -1359,9 +1359,9 @@ namespace WandModel
                 throw new PrimaNotaException("La registrazione non contiene righe.");
             }
 
-            if (dettagli.Where(x => x.pnd_tipcnt_id != 2).Count() > 0)
+            if (dettagli.Where(x => x.pnd_tipcnt_id != (int)TipiContoEnum.Clienti).Count() > 0)
             {
-                retList = dettagli.Where(x => x.pnd_tipcnt_id != 2).ToList();
+                retList = dettagli.Where(x => x.pnd_tipcnt_id != (int)TipiContoEnum.Clienti).ToList();
             }
             else
             {
@@ -1380,15 +1380,15 @@ namespace WandModel
             {
                 throw new PrimaNotaException("La registrazione non contiene righe.");
             }
-            if (dettagli.Where(x => x.pnd_tipcnt_id == 2 || x.pnd_tipcnt_id == 3).Count() == 0)
+            if (dettagli.Where(x => x.pnd_tipcnt_id == (int)TipiContoEnum.Clienti || x.pnd_tipcnt_id == (int)TipiContoEnum.Fornitori).Count() == 0)
             {
                 throw new PrimaNotaException("La registrazione di incasso deve contenere una riga con il conto del fornitore.");
             }
-            if (dettagli.Where(x => x.pnd_tipcnt_id == 2 || x.pnd_tipcnt_id == 3).Count() > 1)
+            if (dettagli.Where(x => x.pnd_tipcnt_id == (int)TipiContoEnum.Clienti || x.pnd_tipcnt_id == (int)TipiContoEnum.Fornitori).Count() > 1)
             {
                 throw new PrimaNotaException("La registrazione di incasso non può contenere più di una riga con il conto del fornitore.");
             }
-            return dettagli.Where(x => x.pnd_tipcnt_id == 2 || x.pnd_tipcnt_id == 3).First();
+            return dettagli.Where(x => x.pnd_tipcnt_id == (int)TipiContoEnum.Clienti || x.pnd_tipcnt_id == (int)TipiContoEnum.Fornitori).First();
         }
 
         // proprietà per binding dtaContopartite
@@ -1459,7 +1459,7 @@ namespace WandModel
                 throw new PrimaNotaException("La registrazione non contiene righe.");
             }
 
-            List<PrimaNotaDettaglio> bancaList = dettagli.Where(x => x.pnd_tipcnt_id == 5).ToList();
+            List<PrimaNotaDettaglio> bancaList = dettagli.Where(x => x.pnd_tipcnt_id == (int)TipiContoEnum.Banche).ToList();
             int count = bancaList.Count();
             if (count == 0)
             {
@@ -1564,9 +1564,9 @@ namespace WandModel
                 throw new PrimaNotaException("La registrazione non contiene righe.");
             }
 
-            if (dettagli.Where(x => x.pnd_tipcnt_id != 3).Count() > 0)
+            if (dettagli.Where(x => x.pnd_tipcnt_id != (int)TipiContoEnum.Fornitori).Count() > 0)
             {
-                retList = dettagli.Where(x => x.pnd_tipcnt_id != 3).ToList();
+                retList = dettagli.Where(x => x.pnd_tipcnt_id != (int)TipiContoEnum.Fornitori).ToList();
             }
             else
             {

@@ -147,7 +147,7 @@ namespace WandModel
                 // left-padded with zeros to nine digits: id 42 with type 2 becomes "C000000042". A
                 // ten-digit id makes the pad length negative, and new string then throws
                 // ArgumentOutOfRangeException.
-                string sCodiceGenericoCliente = (PraticaCli.Veicolo.Cliente.conti.IdTipoConto == 2 ? 'C' : 'G').ToString() + new string('0', 9 - sIdCliente.Length) + sIdCliente;
+                string sCodiceGenericoCliente = (PraticaCli.Veicolo.Cliente.conti.IdTipoConto == (int)TipiContoEnum.Clienti ? 'C' : 'G').ToString() + new string('0', 9 - sIdCliente.Length) + sIdCliente;
                 PraticaCli.Veicolo.Cliente.conti.Codice = sCodiceGenericoCliente;
 
             }

@@ -169,7 +169,7 @@ namespace WandModel
             // them false.
             get
             {
-                if (this.Id == 1)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
+                if (this.Id == (int)TipiContoEnum.Generico)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
                     return true;
                 else
                     return false;
@@ -183,7 +183,7 @@ namespace WandModel
         {
             get
             {
-                if (this.Id == 2)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
+                if (this.Id == (int)TipiContoEnum.Clienti)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
                     return true;
                 else
                     return false;
@@ -197,7 +197,7 @@ namespace WandModel
         {
             get
             {
-                if (this.Id == 3)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
+                if (this.Id == (int)TipiContoEnum.Fornitori)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
                     return true;
                 else
                     return false;
@@ -211,7 +211,7 @@ namespace WandModel
         {
             get
             {
-                if (this.Id == 4)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
+                if (this.Id == (int)TipiContoEnum.Iva)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
                     return true;
                 else
                     return false;
@@ -225,7 +225,7 @@ namespace WandModel
         {
             get
             {
-                if (this.Id == 5)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
+                if (this.Id == (int)TipiContoEnum.Banche)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
                     return true;
                 else
                     return false;
@@ -237,23 +237,23 @@ namespace WandModel
         /// </summary>
         public string TipoContoString()
         {
-            if (this.Id == 1)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
+            if (this.Id == (int)TipiContoEnum.Generico)           //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
             {
                 return 'G'.ToString();
             }
-            else if (this.Id == 2)
+            else if (this.Id == (int)TipiContoEnum.Clienti)
             {
                 return 'C'.ToString();
             }
-            else if (this.Id == 3)
+            else if (this.Id == (int)TipiContoEnum.Fornitori)
             {
                 return 'F'.ToString();
             }
-            else if (this.Id == 5)
+            else if (this.Id == (int)TipiContoEnum.Banche)
             {
                 return 'B'.ToString();
             }
-            else if (this.Id == 4)    //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
+            else if (this.Id == (int)TipiContoEnum.Iva)    //possibili tipi dalle tabelle db ID 1 = Generico, 2 = Clienti, 3 = Fornitori, 4 = Iva, 5 = Banche
             {
                 return 'I'.ToString();
             }

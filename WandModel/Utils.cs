@@ -198,8 +198,8 @@ namespace WandModel
         /// </summary>
         public static string TipiContoToTipiContoPartite(int tipoConto)
         {
-            if (tipoConto == 2) return TipiContoStringEnum.Clienti.charEnumToString();
-            if (tipoConto == 3) return TipiContoStringEnum.Fornitori.charEnumToString();
+            if (tipoConto == (int)TipiContoEnum.Clienti) return TipiContoStringEnum.Clienti.charEnumToString();
+            if (tipoConto == (int)TipiContoEnum.Fornitori) return TipiContoStringEnum.Fornitori.charEnumToString();
 
             return TipiContoStringEnum.Generico.charEnumToString();
         }
@@ -269,7 +269,7 @@ namespace WandModel
         {
             // Only 2 (clienti, receipt reason) and 3 (fornitori, payment reason) are accepted. The
             // guard throws first, so the default case below is never reached.
-            if (idTipoContoClienteFornitore != 2 && idTipoContoClienteFornitore != 3)
+            if (idTipoContoClienteFornitore != (int)TipiContoEnum.Clienti && idTipoContoClienteFornitore != (int)TipiContoEnum.Fornitori)
                 throw new System.Exception("Tipo conto non previsto (Valori ammessi: clienti/fornitori)");
 
             Causale result;
