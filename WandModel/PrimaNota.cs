@@ -444,7 +444,7 @@ namespace WandModel
                     pn_tipdoc_id = null;
                 }
 
-                UpdateCauseleDettagli(_causale);
+                UpdateCausaleDettagli(_causale);
             }
             else
             {
@@ -796,13 +796,11 @@ namespace WandModel
 
         public ObservableCollection<PrimaNotaDettaglio> righeCosti()
         {
-            ObservableCollection<PrimaNotaDettaglio> riga = new ObservableCollection<PrimaNotaDettaglio>();
             return new ObservableCollection<PrimaNotaDettaglio>(dettagli.Where(x => x.conto.IsCosto).ToList());
         }
 
         public ObservableCollection<PrimaNotaDettaglio> righeRicavi()
         {
-            ObservableCollection<PrimaNotaDettaglio> riga = new ObservableCollection<PrimaNotaDettaglio>();
             return new ObservableCollection<PrimaNotaDettaglio>(dettagli.Where(x => x.conto.IsRicavo).ToList());
         }
 
@@ -811,7 +809,6 @@ namespace WandModel
         /// </summary>
         public ObservableCollection<PrimaNotaDettaglio> righeIva()
         {
-            ObservableCollection<PrimaNotaDettaglio> riga = new ObservableCollection<PrimaNotaDettaglio>();
             return new ObservableCollection<PrimaNotaDettaglio>(dettagli.Where(x => x.conto.Tipo.IsIva).ToList());
         }
 
@@ -2212,7 +2209,7 @@ namespace WandModel
         /// carrying a different causale keep it. When there was no previous causale, the rows with
         /// a null causale are the ones moved.
         /// </summary>
-        private void UpdateCauseleDettagli(Causale causale)
+        private void UpdateCausaleDettagli(Causale causale)
         {
             foreach (PrimaNotaDettaglio det in dettagli)
             {
